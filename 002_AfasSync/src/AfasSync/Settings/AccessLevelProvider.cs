@@ -1,0 +1,108 @@
+namespace AfasSync.Settings {
+    using App.Strings;
+    using Net2Base.DAO;
+    using System;
+    using System.Collections.Generic;
+    using System.Data;
+    
+    
+    public class AccessLevelProvider : global::B.SettingsDefaults {
+        
+        public List<global::A.AccessLevelEntry> GetAccessLevels() {
+            List<global::A.AccessLevelEntry> result = new List<global::A.AccessLevelEntry>();
+            foreach (KeyValuePair<int, string> d in u().AccessLevelsDictionary()) {
+                global::A.AccessLevelEntry entry = new global::A.AccessLevelEntry();
+                entry.A(d.Key);
+                entry.A(d.Value);
+                result.Add(entry);
+            }
+            // Entries are ordered by what a() returns, so the list order does not depend on
+            // dictionary enumeration order.
+            result.Sort((c, d) => c.a().CompareTo(d.a()));
+            return result;
+        }
+        
+        public List<global::A.AccessLevelEntry> GetDepartments() {
+            List<global::A.AccessLevelEntry> result = new List<global::A.AccessLevelEntry>();
+            // A null result or a result with no tables yields an empty list rather than an error.
+            DataSet res = X();
+            if (((res != null) 
+                        && (res.Tables.Count > 0))) {
+                foreach (DataRow r in res.Tables[0].Rows) {
+                    // Column 0 is read with -1 as the fallback, so rows with a missing or
+                    // unreadable id are dropped by the check below.
+                    int id = global::B.DataRowReader.A(r, 0, -1);
+                    // A missing name falls back to a fixed string instead of null, keeping the
+                    // entry usable in sorting.
+                    string name = global::B.DataRowReader.A(r, 1, StringTable.GetString018());
+                    if ((id >= 0)) {
+                        global::A.AccessLevelEntry entry = new global::A.AccessLevelEntry();
+                        entry.A(id);
+                        entry.A(name);
+                        result.Add(entry);
+                    }
+                }
+            }
+            result.Sort((c, d) => c.a().CompareTo(d.a()));
+            return result;
+        }
+        
+        public List<global::A.FieldMappingEntry> GetKeyProperties() {
+            List<global::A.FieldMappingEntry> result = new List<global::A.FieldMappingEntry>();
+            // Only mappings whose A() value starts with a fixed prefix are offered as key
+            // properties.
+            foreach (global::A.FieldMappingEntry c in A(false, false)) {
+                if (c.A().StartsWith(StringTable.GetString218())) {
+                    result.Add(c);
+                }
+            }
+            result.Sort((c, d) => c.a().CompareTo(d.a()));
+            return result;
+        }
+        
+        public List<global::A.FieldMappingEntry> GetFieldMappings() {
+            // Fixed mappings are appended after the list from A(false, false); both branches add
+            // the same ten keys and differ only in the values chosen by p().
+            List<global::A.FieldMappingEntry> result = A(false, false);
+            string r = p();
+            if (StringTable.GetString219().Equals(r)) {
+                result.Add(NewMapping(StringTable.GetString220(), StringTable.GetString221()));
+                result.Add(NewMapping(StringTable.GetString222(), StringTable.GetString223()));
+                result.Add(NewMapping(StringTable.GetString224(), StringTable.GetString225()));
+                result.Add(NewMapping(StringTable.GetString226(), StringTable.GetString227()));
+                result.Add(NewMapping(StringTable.GetString228(), StringTable.GetString229()));
+                result.Add(NewMapping(StringTable.GetString230(), StringTable.GetString231()));
+                result.Add(NewMapping(StringTable.GetString232(), StringTable.GetString233()));
+                result.Add(NewMapping(StringTable.GetString234(), StringTable.GetString235()));
+                result.Add(NewMapping(StringTable.GetString236(), StringTable.GetString237()));
+                result.Add(NewMapping(StringTable.GetString238(), StringTable.GetString239()));
+            }
+            else {
+                result.Add(NewMapping(StringTable.GetString220(), StringTable.GetString240()));
+                result.Add(NewMapping(StringTable.GetString222(), StringTable.GetString241()));
+                result.Add(NewMapping(StringTable.GetString224(), StringTable.GetString242()));
+                result.Add(NewMapping(StringTable.GetString226(), StringTable.GetString243()));
+                result.Add(NewMapping(StringTable.GetString228(), StringTable.GetString244()));
+                result.Add(NewMapping(StringTable.GetString230(), StringTable.GetString230()));
+                result.Add(NewMapping(StringTable.GetString232(), StringTable.GetString245()));
+                result.Add(NewMapping(StringTable.GetString234(), StringTable.GetString234()));
+                result.Add(NewMapping(StringTable.GetString236(), StringTable.GetString246()));
+                result.Add(NewMapping(StringTable.GetString238(), StringTable.GetString247()));
+            }
+            // Sorted after the fixed entries are appended so they interleave with the rest by a().
+            result.Sort((c, d) => c.a().CompareTo(d.a()));
+            return result;
+        }
+        
+        /// <summary>
+        /// Key goes through A(string) and value through a(string); swapping them would invert the
+        /// mapping.
+        /// </summary>
+        private static global::A.FieldMappingEntry NewMapping(string key, string value) {
+            global::A.FieldMappingEntry mapping = new global::A.FieldMappingEntry();
+            mapping.A(key);
+            mapping.a(value);
+            return mapping;
+        }
+    }
+}
