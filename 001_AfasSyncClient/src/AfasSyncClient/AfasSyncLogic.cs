@@ -474,7 +474,7 @@ namespace AfasSyncClient
                                 // write.
                                 reconcile_users_no_invalidation(afas_user, check_last_department_id);
                                 var comparison_result = MyNet2UserInfo.Compare(afas_user, net2_user);
-                                if (comparison_result != MyNet2UserInfo.CompareResultType.Equal)
+                                if (comparison_result != MyNet2UserInfo.CompareResultType.EQUAL)
                                 {
                                     users_to_be_updated.Add(key, comparison_result);
                                 }
@@ -491,7 +491,7 @@ namespace AfasSyncClient
                         else
                         {
                             var comparison_result = MyNet2UserInfo.Compare(afas_user, net2_user);
-                            if (comparison_result != MyNet2UserInfo.CompareResultType.Equal)
+                            if (comparison_result != MyNet2UserInfo.CompareResultType.EQUAL)
                             {
                                 users_to_be_updated.Add(key, comparison_result);
                             }
@@ -500,7 +500,7 @@ namespace AfasSyncClient
                     else
                     {
                         var comparison_result = MyNet2UserInfo.Compare(afas_user, net2_user);
-                        if (comparison_result != MyNet2UserInfo.CompareResultType.Equal)
+                        if (comparison_result != MyNet2UserInfo.CompareResultType.EQUAL)
                         {
                             users_to_be_updated.Add(key, comparison_result);
                             // Here continue has no effect, because this is already the last

@@ -2,6 +2,7 @@ using Text;
 using log4net;
 using Net2AFASSyncServer.AFAS;
 using Net2AFASSyncServer.DAO;
+using AfasSyncClient.B;
 using Net2Base.DAO;
 using System;
 using System.Collections.Generic;

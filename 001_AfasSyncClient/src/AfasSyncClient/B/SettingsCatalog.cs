@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Net2Base.DAO;
+
+namespace AfasSyncClient.B
+{
+    /// <summary>
+    /// Fixed lists and limits the settings refer to: card type names, Net2 custom field names and
+    /// the range of valid dates.
+    /// </summary>
+    public static class SettingsCatalog
+    {
+        /// <summary>
+        /// Display names of the card types a synchronised card can have.
+        /// </summary>
+        public static Dictionary<CardType, string> h()
+        {
+            return new Dictionary<CardType, string> {
+                { CardType.Net2, "Net2 proximity" },
+                { CardType.MIFARE, "MIFARE" },
+                { CardType.PLATE, "License plate" } };
+        }
+
+        /// <summary>
+        /// The Net2 custom field names; index 0 is empty so that Field1_100 is at index 1, as in
+        /// Net2UserInfo.GetCustomFieldValuesNoZero.
+        /// </summary>
+        public static string[] y()
+        {
+            return new[] { "" }.Concat(Net2UserInfo.CustomFieldNames).ToArray();
+        }
+
+        /// <summary>
+        /// Activation date used when Net2 returns none.
+        /// </summary>
+        public static DateTime g()
+        {
+            return GetMinValidDate();
+        }
+
+        /// <summary>
+        /// Expiry date used when Net2 returns none.
+        /// </summary>
+        public static DateTime G()
+        {
+            return GetMaxValidDate();
+        }
+
+        public static DateTime GetMinValidDate()
+        {
+            return new DateTime(2000, 1, 1);
+        }
+
+        public static DateTime GetMaxValidDate()
+        {
+            return Net2UserInfo.NEVER_EXPIRES_DATE;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace AfasSyncClient.B
+{
+    /// <summary>
+    /// Thrown when Net2 returns no data where the sync needs it.
+    /// </summary>
+    public class SyncDataException : Exception
+    {
+        public SyncDataException(string message) : base(message) { }
+    }
+}

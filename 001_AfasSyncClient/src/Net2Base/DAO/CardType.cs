@@ -1,0 +1,14 @@
+namespace Net2Base.DAO
+{
+    /// <summary>
+    /// Net2 token types, by the card type id Net2 stores. A license plate is the "other" token
+    /// type: PLATE and Other are one value.
+    /// </summary>
+    public enum CardType
+    {
+        Net2 = 1,
+        MIFARE = 2,
+        PLATE = 3,
+        Other = PLATE
+    }
+}

@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using System.Text;
+
+namespace a
+{
+    /// <summary>
+    /// Builds the text of an alert, line by line.
+    /// </summary>
+    public class AlertBuilder
+    {
+        private readonly StringBuilder m_text = new StringBuilder();
+
+        /// <summary>
+        /// Adds one line.
+        /// </summary>
+        public AlertBuilder a(string line)
+        {
+            m_text.AppendLine(line);
+            return this;
+        }
+
+        /// <summary>
+        /// Adds a header line followed by one line for each entry.
+        /// </summary>
+        public AlertBuilder A(IEnumerable<string> lines, string header)
+        {
+            a(header);
+            foreach (string line in lines)
+                a(line);
+            return this;
+        }
+
+        public override string ToString()
+        {
+            return m_text.ToString().TrimEnd();
+        }
+    }
+}
