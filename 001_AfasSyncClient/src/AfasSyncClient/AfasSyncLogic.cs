@@ -629,8 +629,8 @@ namespace AfasSyncClient
             var afas_user_card_types = get_token_values(afas_user.Tokens);
 
             // Net2 tokens missing from the HR record are kept, so cards assigned in Net2 are not
-            // removed. For the configured card type and for MIFARE, this happens only when that
-            // type is not mapped from HR. All other token types are always kept.
+            // removed. For the configured card type and for license plates, this happens only
+            // when that type is not mapped from HR. All other token types are always kept.
             foreach (var token in net2_user.Tokens)
             {
                 if (token.TokenType == m_card_type)
@@ -643,7 +643,7 @@ namespace AfasSyncClient
                         }
                     }
                 }
-                else if (token.TokenType == CardType.MIFARE)
+                else if (token.TokenType == CardType.PLATE)
                 {
                     if (!m_mapper.HasMappedValue(Text.StringTable.GetString115()))
                     {

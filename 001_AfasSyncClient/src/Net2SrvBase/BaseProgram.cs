@@ -25,7 +25,7 @@ namespace Net2SrvBase
         {
             XmlConfigurator.Configure(LogManager.GetRepository(Assembly.GetEntryAssembly() ?? typeof(T).Assembly),
                 new FileInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log4net.config")));
-            m_logger = LogManager.GetLogger(typeof(BaseProgram<T>));
+            m_logger = LogManager.GetLogger("Net2SrvBase");
         }
 
         protected static void SetService(Assembly assembly, string name, string description)
