@@ -5,21 +5,21 @@ using System.Text;
 namespace A
 {
     /// <summary>
-    /// Protects secrets stored in the settings with the machine's data protection, so that the
-    /// stored text is of no use on another machine.
+    /// Protects secrets stored in the settings with the system's data protection, so that the
+    /// stored text is of no use to another user or on another machine.
     /// </summary>
     public static class SecretProtector
     {
         private static readonly byte[] s_entropy = Encoding.UTF8.GetBytes("Net2AFASSyncServer");
 
         /// <summary>
-        /// Returns the protected form of the text as Base64; machineWide protects it for every
-        /// user of this machine, else for the current user only.
+        /// Returns the protected form of the text as Base64; forCurrentUser protects it for the
+        /// current user only (the user both programs run as), else for every user of this machine.
         /// </summary>
-        public static string A(string text, bool machineWide)
+        public static string A(string text, bool forCurrentUser)
         {
             byte[] data = ProtectedData.Protect(Encoding.UTF8.GetBytes(text ?? ""), s_entropy,
-                machineWide ? DataProtectionScope.LocalMachine : DataProtectionScope.CurrentUser);
+                forCurrentUser ? DataProtectionScope.CurrentUser : DataProtectionScope.LocalMachine);
             return Convert.ToBase64String(data);
         }
 
@@ -29,7 +29,7 @@ namespace A
         public static string a(string protectedText)
         {
             byte[] data = ProtectedData.Unprotect(Convert.FromBase64String(protectedText), s_entropy,
-                DataProtectionScope.LocalMachine);
+                DataProtectionScope.CurrentUser);
             return Encoding.UTF8.GetString(data);
         }
     }
