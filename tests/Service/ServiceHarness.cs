@@ -75,11 +75,11 @@ namespace AfasSync.Tests.Service
             Settings.c(true);
         }
 
-        public static JObject Row(string key, string first, string card = null, string plates = null, string pin = null, string department = "Staff")
+        public static JObject Row(string key, string first, string card = null, string plates = null, string pin = null, string expires = null)
         {
             return new JObject { { "Medewerker", key }, { "Voornaam", first }, { "Achternaam", "Tester" },
-                { "Kaartnummer", card }, { "Kenteken", plates }, { "Pincode", pin }, { "Afdeling", department },
-                { "Toegangsniveau", "All hours" }, { "Uitdienst", null } };
+                { "Kaartnummer", card }, { "Kenteken", plates }, { "Pincode", pin }, { "Afdeling", "Staff" },
+                { "Toegangsniveau", "All hours" }, { "Uitdienst", expires } };
         }
 
         public void SetRows(params JObject[] rows)

@@ -86,18 +86,22 @@ namespace AfasSync.Tests.Service
         }
 
         [Fact]
-        public void PassInvalidatesAMarkedUserNoLongerInAfasOrOnlyVerifiesWithoutMoving()
+        public void PassInvalidatesMarkedUsersGoneOrExpiredOrOnlyVerifiesWithoutMoving()
         {
-            using (var h = ThreeEmployees())
+            using (var h = new ServiceHarness(Row("E004", "Dirk", card: "4444", pin: "4444", expires: "2020-01-01T00:00:00Z")))
             {
                 h.Logic.Start(h.Settings);
                 Assert.True(WaitForPasses(1));
-                var leaver = h.Query("SELECT u.*, d.Name AS DepartmentName FROM Users u JOIN Departments d ON d.DepartmentID = u.DepartmentID"
-                    + " WHERE Field3_50 = 'E999'").Single();
-                Assert.Equal("Obsolete Users", leaver["DepartmentName"]);
-                Assert.Equal(0L, leaver["AccessLevelID"]);
-                Assert.Equal("", leaver["PIN"]);
-                Assert.Empty(h.Query("SELECT * FROM Cards WHERE UserID = " + leaver["UserID"]));
+                var invalidated = h.Query("SELECT u.*, d.Name AS DepartmentName FROM Users u JOIN Departments d ON d.DepartmentID = u.DepartmentID"
+                    + " WHERE Field3_50 IN ('E999', 'E004')");
+                Assert.Equal(2, invalidated.Count);
+                foreach (var user in invalidated)
+                {
+                    Assert.Equal("Obsolete Users", user["DepartmentName"]);
+                    Assert.Equal(0L, user["AccessLevelID"]);
+                    Assert.Equal("", user["PIN"]);
+                    Assert.Empty(h.Query("SELECT * FROM Cards WHERE UserID = " + user["UserID"]));
+                }
             }
             using (var h = ThreeEmployees())
             {
