@@ -40,8 +40,7 @@ namespace Net2Base.DAO
         /// </summary>
         public bool F()
         {
-            m_lastError = "";
-            try
+            return Run(false, conn =>
             {
                 string schema;
                 using (Stream stream = typeof(Net2Connector).Assembly.GetManifestResourceStream("Net2Stub.schema.sql"))
@@ -49,18 +48,12 @@ namespace Net2Base.DAO
                 {
                     schema = reader.ReadToEnd();
                 }
-                using (SqliteConnection conn = Open())
                 using (SqliteCommand cmd = new SqliteCommand(schema, conn))
                 {
                     cmd.ExecuteNonQuery();
                 }
                 return true;
-            }
-            catch (Exception ex)
-            {
-                m_lastError = ex.Message;
-                return false;
-            }
+            });
         }
 
         /// <summary>The last call's error message, "" when it succeeded.</summary>
@@ -84,40 +77,24 @@ namespace Net2Base.DAO
         /// <summary>Runs the caller's query as it is; T names the row shape only.</summary>
         public DataSet b<T>(string sql)
         {
-            m_lastError = "";
-            try
+            return Run<DataSet>(null, conn =>
             {
-                using (SqliteConnection conn = Open())
                 using (SqliteCommand cmd = new SqliteCommand(sql, conn))
                 {
                     return Fill(cmd, new DataSet());
                 }
-            }
-            catch (Exception ex)
-            {
-                m_lastError = ex.Message;
-                return null;
-            }
+            });
         }
 
         /// <summary>The user exists.</summary>
         public bool n(int userId)
         {
-            m_lastError = "";
-            try
+            return Run(false, conn =>
             {
-                using (SqliteConnection conn = Open())
-                {
-                    if (UserExists(conn, userId)) return true;
-                    m_lastError = "User " + userId + " does not exist";
-                    return false;
-                }
-            }
-            catch (Exception ex)
-            {
-                m_lastError = ex.Message;
+                if (UserExists(conn, userId)) return true;
+                m_lastError = "User " + userId + " does not exist";
                 return false;
-            }
+            });
         }
 
         /// <summary>
@@ -126,10 +103,8 @@ namespace Net2Base.DAO
         /// </summary>
         public int a(int accessLevelId, int departmentId, bool antiPassbackUser, bool alarmUser, string firstName, string middleName, string surname, string telephone, string extension, string pin, DateTime activationDate, bool active, string fax, DateTime expiryDate, string[] customFields)
         {
-            m_lastError = "";
-            try
+            return Run(-1, conn =>
             {
-                using (SqliteConnection conn = Open())
                 using (SqliteTransaction tx = conn.BeginTransaction())
                 {
                     string sql = "INSERT INTO Users (" + string.Join(", ", UserColumns) + ") VALUES (@" + string.Join(", @", UserColumns) + ")";
@@ -146,27 +121,20 @@ namespace Net2Base.DAO
                     tx.Commit();
                     return userId;
                 }
-            }
-            catch (Exception ex)
-            {
-                m_lastError = ex.Message;
-                return -1;
-            }
+            });
         }
 
         /// <summary>Updates an existing user; false when it does not exist.</summary>
         public bool a(int userId, int accessLevelId, int departmentId, bool antiPassbackUser, bool alarmUser, string firstName, string middleName, string surname, string telephone, string extension, string pin, DateTime activationDate, bool active, string fax, DateTime expiryDate, string[] customFields)
         {
-            m_lastError = "";
-            try
+            List<string> assignments = new List<string>();
+            foreach (string column in UserColumns)
             {
-                List<string> assignments = new List<string>();
-                foreach (string column in UserColumns)
-                {
-                    assignments.Add(column + " = @" + column);
-                }
-                string sql = "UPDATE Users SET " + string.Join(", ", assignments) + " WHERE UserID = @UserID";
-                using (SqliteConnection conn = Open())
+                assignments.Add(column + " = @" + column);
+            }
+            string sql = "UPDATE Users SET " + string.Join(", ", assignments) + " WHERE UserID = @UserID";
+            return Run(false, conn =>
+            {
                 using (SqliteCommand cmd = new SqliteCommand(sql, conn))
                 {
                     AddUserParameters(cmd, accessLevelId, departmentId, antiPassbackUser, alarmUser, firstName, middleName, surname, telephone, extension, pin, activationDate, active, fax, expiryDate, customFields);
@@ -175,12 +143,7 @@ namespace Net2Base.DAO
                     m_lastError = "User " + userId + " does not exist";
                     return false;
                 }
-            }
-            catch (Exception ex)
-            {
-                m_lastError = ex.Message;
-                return false;
-            }
+            });
         }
 
         /// <summary>
@@ -189,26 +152,24 @@ namespace Net2Base.DAO
         /// </summary>
         public bool A(string token, int cardType, int userId)
         {
-            m_lastError = "";
-            try
+            object cardNumber = DBNull.Value;
+            object plate = DBNull.Value;
+            if (cardType == PlateCardType)
             {
-                object cardNumber = DBNull.Value;
-                object plate = DBNull.Value;
-                if (cardType == PlateCardType)
+                plate = token;
+            }
+            else
+            {
+                int number;
+                if (!int.TryParse(token, out number))
                 {
-                    plate = token;
+                    m_lastError = "Card number '" + token + "' is not a number";
+                    return false;
                 }
-                else
-                {
-                    int number;
-                    if (!int.TryParse(token, out number))
-                    {
-                        m_lastError = "Card number '" + token + "' is not a number";
-                        return false;
-                    }
-                    cardNumber = number;
-                }
-                using (SqliteConnection conn = Open())
+                cardNumber = number;
+            }
+            return Run(false, conn =>
+            {
                 using (SqliteTransaction tx = conn.BeginTransaction())
                 {
                     if (!UserExists(conn, userId))
@@ -237,21 +198,14 @@ namespace Net2Base.DAO
                     tx.Commit();
                     return true;
                 }
-            }
-            catch (Exception ex)
-            {
-                m_lastError = ex.Message;
-                return false;
-            }
+            });
         }
 
         /// <summary>Removes the card whose number is the token, or the plate that is the token.</summary>
         public bool h(string token)
         {
-            m_lastError = "";
-            try
+            return Run(false, conn =>
             {
-                using (SqliteConnection conn = Open())
                 using (SqliteCommand cmd = new SqliteCommand("DELETE FROM Cards WHERE CAST(CardNumber AS TEXT) = @token OR VehicleIndexKey = @token", conn))
                 {
                     cmd.Parameters.AddWithValue("@token", token);
@@ -259,12 +213,7 @@ namespace Net2Base.DAO
                     m_lastError = "Token '" + token + "' not found";
                     return false;
                 }
-            }
-            catch (Exception ex)
-            {
-                m_lastError = ex.Message;
-                return false;
-            }
+            });
         }
 
         /// <summary>
@@ -273,10 +222,8 @@ namespace Net2Base.DAO
         /// </summary>
         public DataSet V(int userId)
         {
-            m_lastError = "";
-            try
+            return Run<DataSet>(null, conn =>
             {
-                using (SqliteConnection conn = Open())
                 using (SqliteCommand cmd = new SqliteCommand("SELECT CASE WHEN CardTypeID = @plateType THEN VehicleIndexKey ELSE CAST(CardNumber AS TEXT) END AS Token, CardTypeID, LostCard FROM Cards WHERE UserID = @user ORDER BY CardID", conn))
                 {
                     cmd.Parameters.AddWithValue("@user", userId);
@@ -288,12 +235,7 @@ namespace Net2Base.DAO
                     table.Columns.Add("LostCard", typeof(bool));
                     return Fill(cmd, ds);
                 }
-            }
-            catch (Exception ex)
-            {
-                m_lastError = ex.Message;
-                return null;
-            }
+            });
         }
 
         /// <summary>System value: duplicate PINs are allowed (default false).</summary>
@@ -313,10 +255,8 @@ namespace Net2Base.DAO
         /// <summary>The id of the department with this name (case-insensitive), -1 when none.</summary>
         public int E(string name)
         {
-            m_lastError = "";
-            try
+            return Run(-1, conn =>
             {
-                using (SqliteConnection conn = Open())
                 using (SqliteCommand cmd = new SqliteCommand("SELECT DepartmentID FROM Departments WHERE Name = @name COLLATE NOCASE ORDER BY DepartmentID LIMIT 1", conn))
                 {
                     cmd.Parameters.AddWithValue("@name", name);
@@ -325,33 +265,21 @@ namespace Net2Base.DAO
                     m_lastError = "Department '" + name + "' not found";
                     return -1;
                 }
-            }
-            catch (Exception ex)
-            {
-                m_lastError = ex.Message;
-                return -1;
-            }
+            });
         }
 
         /// <summary>Creates a department.</summary>
         public bool d(string name)
         {
-            m_lastError = "";
-            try
+            return Run(false, conn =>
             {
-                using (SqliteConnection conn = Open())
                 using (SqliteCommand cmd = new SqliteCommand("INSERT INTO Departments (Name) VALUES (@name)", conn))
                 {
                     cmd.Parameters.AddWithValue("@name", name);
                     cmd.ExecuteNonQuery();
                     return true;
                 }
-            }
-            catch (Exception ex)
-            {
-                m_lastError = ex.Message;
-                return false;
-            }
+            });
         }
 
         /// <summary>The access levels by id; empty when they cannot be read (m() tells why).</summary>
@@ -373,6 +301,27 @@ namespace Net2Base.DAO
         public DataSet X()
         {
             return Y();
+        }
+
+        /// <summary>
+        /// Clears m(), runs the work on a new connection and returns its result; on an exception
+        /// m() holds its message and failed is returned.
+        /// </summary>
+        private T Run<T>(T failed, Func<SqliteConnection, T> work)
+        {
+            m_lastError = "";
+            try
+            {
+                using (SqliteConnection conn = Open())
+                {
+                    return work(conn);
+                }
+            }
+            catch (Exception ex)
+            {
+                m_lastError = ex.Message;
+                return failed;
+            }
         }
 
         private SqliteConnection Open()
@@ -406,10 +355,8 @@ namespace Net2Base.DAO
         /// </summary>
         private DataSet QueryIdAndName(string sql, string idColumn)
         {
-            m_lastError = "";
-            try
+            return Run<DataSet>(null, conn =>
             {
-                using (SqliteConnection conn = Open())
                 using (SqliteCommand cmd = new SqliteCommand(sql, conn))
                 {
                     DataSet ds = new DataSet();
@@ -418,33 +365,21 @@ namespace Net2Base.DAO
                     table.Columns.Add("Name", typeof(string));
                     return Fill(cmd, ds);
                 }
-            }
-            catch (Exception ex)
-            {
-                m_lastError = ex.Message;
-                return null;
-            }
+            });
         }
 
         /// <summary>A value from SystemValues, null when it is missing or cannot be read.</summary>
         private string SystemValue(string name)
         {
-            m_lastError = "";
-            try
+            return Run<string>(null, conn =>
             {
-                using (SqliteConnection conn = Open())
                 using (SqliteCommand cmd = new SqliteCommand("SELECT Value FROM SystemValues WHERE Name = @name", conn))
                 {
                     cmd.Parameters.AddWithValue("@name", name);
                     object value = cmd.ExecuteScalar();
                     return (value == null || value == DBNull.Value) ? null : Convert.ToString(value);
                 }
-            }
-            catch (Exception ex)
-            {
-                m_lastError = ex.Message;
-                return null;
-            }
+            });
         }
 
         private static void AddUserParameters(SqliteCommand cmd, int accessLevelId, int departmentId, bool antiPassbackUser, bool alarmUser, string firstName, string middleName, string surname, string telephone, string extension, string pin, DateTime activationDate, bool active, string fax, DateTime expiryDate, string[] customFields)
