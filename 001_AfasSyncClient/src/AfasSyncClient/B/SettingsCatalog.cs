@@ -12,14 +12,16 @@ namespace AfasSyncClient.B
     public static class SettingsCatalog
     {
         /// <summary>
-        /// Display names of the card types a synchronised card can have.
+        /// Display names of the Net2 card types.
         /// </summary>
         public static Dictionary<CardType, string> h()
         {
             return new Dictionary<CardType, string> {
                 { CardType.Net2, "Net2 proximity" },
                 { CardType.MIFARE, "MIFARE" },
-                { CardType.PLATE, "License plate" } };
+                { CardType.PLATE, "License plate" },
+                { CardType.PicardGarnetMifare, "Picard Garnet MIFARE" },
+                { CardType.Vig, "Vig" } };
         }
 
         /// <summary>

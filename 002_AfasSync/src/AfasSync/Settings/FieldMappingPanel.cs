@@ -302,7 +302,7 @@ namespace AfasSync.Settings
 			foreach (FieldMappingEntry t in mNet2Fields)
 			{
 				// The match is exact and case-sensitive, and the first entry with that name wins.
-				if (t.GetName().Equals(name))
+				if (t.A().Equals(name))
 					return t;
 			}
 			return null;
@@ -330,7 +330,7 @@ namespace AfasSync.Settings
 
 					int iNet2Fld = row.Net2Combo.SelectedIndex;
 					if (iNet2Fld >= 0)
-						sFldQualifiedName = (row.Net2Combo.Items[iNet2Fld] as FieldMappingEntry).GetName();
+						sFldQualifiedName = (row.Net2Combo.Items[iNet2Fld] as FieldMappingEntry).A();
 				}
 
 				// Add mapping only if an AFAS property is selected
@@ -363,7 +363,7 @@ namespace AfasSync.Settings
 						if ( selectedIndex2 >= 0 )
 						{
 							FieldMappingEntry field = row.Net2Combo.Items[selectedIndex2] as FieldMappingEntry;
-							pairs.Add( new string[] { path, field.GetName() } );
+							pairs.Add( new string[] { path, field.A() } );
 						}
 					}
 				}
@@ -389,7 +389,7 @@ namespace AfasSync.Settings
 						selected = (FieldMappingEntry)mRows[i].Net2Combo.SelectedItem;
 
 					if (selected != null)
-						dict.Add(selected.GetName());
+						dict.Add(selected.A());
 				}
 			}
 
@@ -407,7 +407,7 @@ namespace AfasSync.Settings
 			List<FieldMappingEntry> filteredFields = new List<FieldMappingEntry>();
 			foreach (FieldMappingEntry t in mNet2Fields)
 			{
-				if (!excluded.Contains(t.GetName()))
+				if (!excluded.Contains(t.A()))
                 {
 					filteredFields.Add(t);
 				}

@@ -217,9 +217,9 @@ namespace AfasSync.Settings
         {
             // The button image shows the state of the flag.
             if (newCheckUnique)
-                checkUniqueButton.Image = ImageResources.LogoBitmap();
+                checkUniqueButton.Image = ImageResources.LogoBitmap;
             else
-                checkUniqueButton.Image = ImageResources.BannerBitmap();
+                checkUniqueButton.Image = ImageResources.BannerBitmap;
 
             checkUnique = newCheckUnique;
         }

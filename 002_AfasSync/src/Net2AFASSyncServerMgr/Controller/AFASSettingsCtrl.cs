@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using AfasSync.Settings;
+using AfasSyncClient;
 using Net2AFASSyncServer.AFAS;
 
 namespace Net2AFASSyncServerMgr.Controller
@@ -11,7 +12,7 @@ namespace Net2AFASSyncServerMgr.Controller
     {
         public bool MustBeConcealed { get; set; }
 
-        public AFASSettingsCtrl(Form baseForm, AfasSettingsStore settings, ToolTip tooltip)
+        public AFASSettingsCtrl(Form baseForm, SyncSettings settings, ToolTip tooltip)
         {
             m_settings = settings;
 
@@ -22,9 +23,9 @@ namespace Net2AFASSyncServerMgr.Controller
             m_panel.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right));
             m_panel.Visible = false;
             m_panel.Fetching = false;
-            // The warning shows whenever m_settings.z() holds non-blank text; it is evaluated once
+            // The warning shows whenever the custom endpoint holds non-blank text; it is evaluated once
             // at construction only.
-            m_panel.WarningVisible = !String.IsNullOrWhiteSpace(m_settings.z());
+            m_panel.WarningVisible = !String.IsNullOrWhiteSpace(m_settings.GetCustomEndpoint());
 
             m_bgw = new BackgroundWorker();
             m_bgw.DoWork += new DoWorkEventHandler(backgroundWork);
@@ -42,7 +43,7 @@ namespace Net2AFASSyncServerMgr.Controller
 
         private static readonly log4net.ILog m_logger = log4net.LogManager.GetLogger("AS");
         private SettingsView m_panel;
-        private AfasSettingsStore m_settings;
+        private SyncSettings m_settings;
         private bool m_initialized;
 
         private BackgroundWorker m_bgw;
@@ -55,9 +56,9 @@ namespace Net2AFASSyncServerMgr.Controller
 
         public void Init()
         {
-            m_panel.EnvironmentId = m_settings.Y();
-            m_panel.ConnectorIds = m_settings.y();
-            m_panel.ApplicationToken = m_settings.Z();
+            m_panel.EnvironmentId = m_settings.GetEnvironmentId();
+            m_panel.ConnectorIds = m_settings.GetConnectorIds();
+            m_panel.ApplicationToken = m_settings.GetApplicationToken();
             m_initialized = true;
             HandleChange(this, EventArgs.Empty);
         }
@@ -83,9 +84,9 @@ namespace Net2AFASSyncServerMgr.Controller
         {
             // Connector ids are compared as joined strings in order, so the same ids in another
             // order count as changed.
-            bool changed = m_settings.Y() != m_panel.EnvironmentId ||
-                !AreEqual(m_settings.y(), m_panel.ConnectorIds) ||
-                m_settings.Z() != m_panel.ApplicationToken;
+            bool changed = m_settings.GetEnvironmentId() != m_panel.EnvironmentId ||
+                !AreEqual(m_settings.GetConnectorIds(), m_panel.ConnectorIds) ||
+                m_settings.GetApplicationToken() != m_panel.ApplicationToken;
             m_logger.DebugFormat("IsChanged() -> {0}", changed);
             return changed;
         }
@@ -96,9 +97,9 @@ namespace Net2AFASSyncServerMgr.Controller
             // settings with blanks.
             if (m_initialized)
             {
-                m_settings.O(m_panel.EnvironmentId);
-                m_settings.A(m_panel.ConnectorIds);
-                m_settings.o(m_panel.ApplicationToken);
+                m_settings.SetEnvironmentId(m_panel.EnvironmentId);
+                m_settings.SetConnectorIds(m_panel.ConnectorIds);
+                m_settings.SetApplicationToken(m_panel.ApplicationToken);
             }
             if (!IsValid())
             {
@@ -146,11 +147,11 @@ namespace Net2AFASSyncServerMgr.Controller
         private void backgroundWork(object sender, DoWorkEventArgs e)
         {
             AFASSettings argument = (AFASSettings)e.Argument;
-            // The fetcher is disposed even when A(false) throws; the exception then surfaces as
+            // The fetcher is disposed even when Fetch(false) throws; the exception then surfaces as
             // e.Error in the completion handler.
-            using (AfasDataFetcher async = new AfasDataFetcher(argument.EnvironmentId, argument.ConnectorIds, argument.ApplicationToken, m_settings.z()))
+            using (AfasUserClient async = new AfasUserClient(argument.EnvironmentId, argument.ConnectorIds, argument.ApplicationToken, m_settings.GetCustomEndpoint()))
             {
-                e.Result = async.A(false);
+                e.Result = async.Fetch(false);
             }
         }
 

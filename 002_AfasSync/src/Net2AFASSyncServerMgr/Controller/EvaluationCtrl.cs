@@ -12,6 +12,7 @@ using Net2AFASSyncServer.AFAS;
 using Net2Base.DAO;
 using A;
 using AfasSync.Settings;
+using AfasSyncClient;
 
 namespace Net2AFASSyncServerMgr.Controller
 {
@@ -26,7 +27,7 @@ namespace Net2AFASSyncServerMgr.Controller
         private static readonly ILog m_logger = LogManager.GetLogger("EC");
 
         private MappingEvaluationView m_panel;
-        private AfasSettingsStore m_settings;
+        private SyncSettings m_settings;
 
         private bool m_initialized;
 
@@ -46,7 +47,7 @@ namespace Net2AFASSyncServerMgr.Controller
 
         public bool MustBeConcealed { get; set; }
 
-        public EvaluationCtrl(Form baseForm, AfasSettingsStore settings, ToolTip tooltip)
+        public EvaluationCtrl(Form baseForm, SyncSettings settings, ToolTip tooltip)
         {
             m_settings = settings;
 
@@ -75,14 +76,14 @@ namespace Net2AFASSyncServerMgr.Controller
             m_accessLevelLookup.Clear();
             foreach (AccessLevelEntry accesslevel in value)
             {
-                m_accessLevelLookup.Add(accesslevel.GetName().ToLower());
+                m_accessLevelLookup.Add(accesslevel.a().ToLower());
             }
         } }
         public List<AccessLevelEntry> Departments { set {
             m_departmentLookup.Clear();
             foreach (AccessLevelEntry department in value)
             {
-                m_departmentLookup.Add(department.GetName().ToLower());
+                m_departmentLookup.Add(department.a().ToLower());
             }
         } }
         public int PinLength { set {
@@ -166,7 +167,7 @@ namespace Net2AFASSyncServerMgr.Controller
             // Only clears the stored success flag; nothing is written when the page is valid.
             if (!IsValid())
             {
-                m_settings.EvaluatedSucessfully = false;
+                m_settings.c(false);
             }
         }
 
@@ -340,7 +341,7 @@ namespace Net2AFASSyncServerMgr.Controller
                 case ParseResult.PropertyType.STRING:
                     CheckMaxLength(afasProperty, maxLength, result);
                     break;
-                case ParseResult.PropertyType.EMPTY:
+                case ParseResult.PropertyType.UNKNOWN:
                     break;
                 default:
                     result.Add(new ToggleOption(false, String.Format(Lang.msgAFASNotString, afasProperty, afasType)));
@@ -356,7 +357,7 @@ namespace Net2AFASSyncServerMgr.Controller
                 case ParseResult.PropertyType.INTEGER:
                     CheckMaxLength(afasProperty, maxLength, result);
                     break;
-                case ParseResult.PropertyType.EMPTY:
+                case ParseResult.PropertyType.UNKNOWN:
                     break;
                 default:
                     result.Add(new ToggleOption(false, String.Format(Lang.msgAFASNotStringOrInteger, afasProperty, afasType)));
@@ -394,7 +395,7 @@ namespace Net2AFASSyncServerMgr.Controller
 
         private void CheckBool(string afasProperty, ParseResult.PropertyType afasType, List<ToggleOption> result)
         {
-            if (afasType != ParseResult.PropertyType.BOOLEAN && afasType != ParseResult.PropertyType.EMPTY)
+            if (afasType != ParseResult.PropertyType.BOOLEAN && afasType != ParseResult.PropertyType.UNKNOWN)
             {
                 result.Add(new ToggleOption(false, String.Format(Lang.msgAFASNotBoolean, afasProperty, afasType)));
             }
@@ -477,11 +478,11 @@ namespace Net2AFASSyncServerMgr.Controller
                             int mifareCard;
                             if (m_byteswapMifareCards)
                             {
-                                mifareCard = CardNumberConverter.HexToInt32Endian(cardStr);
+                                mifareCard = NumberParser.GetLongFormHIDFromHID40(cardStr);
                             }
                             else
                             {
-                                mifareCard = CardNumberConverter.HexToInt32(cardStr);
+                                mifareCard = NumberParser.GetLongFormHIDFromHID26(cardStr);
                             }
                             if (!allCards.Contains(mifareCard))
                             {
@@ -533,7 +534,7 @@ namespace Net2AFASSyncServerMgr.Controller
         /// </summary>
         private void CheckDate(string afasProperty, ParseResult.PropertyType afasType, List<ToggleOption> result)
         {
-            if (afasType != ParseResult.PropertyType.DATE && afasType != ParseResult.PropertyType.EMPTY)
+            if (afasType != ParseResult.PropertyType.DATE && afasType != ParseResult.PropertyType.UNKNOWN)
             {
                 result.Add(new ToggleOption(false, String.Format(Lang.msgAFASNotDate, afasProperty, afasType)));
             }
@@ -593,7 +594,7 @@ namespace Net2AFASSyncServerMgr.Controller
                 {
                     // One field may hold several plates joined by the split characters; empty
                     // parts are dropped before the length and duplicate checks.
-                    var plates = plate.ToString().Trim().Split(LicensePlateRules.c_multiLicensePlateSplit, StringSplitOptions.RemoveEmptyEntries);
+                    var plates = plate.ToString().Trim().Split(AfasUserMapper.TokenSeparators, StringSplitOptions.RemoveEmptyEntries);
                     foreach (var candidateString in plates)
                     {
                         var candidate = candidateString.Trim();                    
@@ -601,9 +602,9 @@ namespace Net2AFASSyncServerMgr.Controller
                         {
                             // Unlike the card check, a plate with a bad length adds one issue per
                             // plate and the scan goes on.
-                            if (candidate.Length < LicensePlateRules.c_minNumLicensePlateLength || candidate.Length > LicensePlateRules.c_maxNumLicensePlateLength)
+                            if (candidate.Length < AfasUserMapper.MinTokenLength || candidate.Length > AfasUserMapper.MaxTokenLength)
                             {
-                                result.Add(new ToggleOption(true, String.Format(Lang.msgAFASInvalidLicensePlates, afasProperty, LicensePlateRules.c_minNumLicensePlateLength, LicensePlateRules.c_maxNumLicensePlateLength)));
+                                result.Add(new ToggleOption(true, String.Format(Lang.msgAFASInvalidLicensePlates, afasProperty, AfasUserMapper.MinTokenLength, AfasUserMapper.MaxTokenLength)));
                             }
                             else if (allPlates.Contains(candidate))
                             {

@@ -10,6 +10,7 @@ using Net2AFASSyncServer.AFAS;
 using A;
 using B;
 using AfasSync.Settings;
+using AfasSyncClient;
 
 namespace Net2AFASSyncServerMgr.Controller
 {
@@ -24,7 +25,7 @@ namespace Net2AFASSyncServerMgr.Controller
         private static readonly ILog m_logger = LogManager.GetLogger("SSC");
 
         private SyncSettingsPanel m_panel;
-        private AfasSettingsStore m_settings;
+        private SyncSettings m_settings;
 
         private bool m_initialized;
         
@@ -36,25 +37,25 @@ namespace Net2AFASSyncServerMgr.Controller
 
         public bool MustBeConcealed { get; set; }
 
-        public SyncSettingsCtrl(Form baseForm, AfasSettingsStore settings, ToolTip tooltip)
+        public SyncSettingsCtrl(Form baseForm, SyncSettings settings, ToolTip tooltip)
         {
             m_settings = settings;
 
             m_panel = new SyncSettingsPanel(tooltip);
-            m_panel.OnChange += new EventHandler(HandleChange);
-            m_panel.OnCheckAFASKey = new EventHandler(HandleCheckAFASKey);
+            m_panel.SettingsChanged += new EventHandler(HandleChange);
+            m_panel.CheckUniqueRequested = new EventHandler(HandleCheckAFASKey);
             m_panel.Location = new Point(38, 68);
             m_panel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             m_panel.Visible = false;
-            m_panel.IsAFASKeyChecked = false;
+            m_panel.SetRunning(false);
             baseForm.Controls.Add(m_panel);
         }
 
         #region Public Properties
 
         public List<AccessLevelEntry> AccessLevels { set { m_panel.SetAccessLevels(value); } }
-        public List<FieldMappingEntry> UserFields { set { m_panel.SetUserFields(value); } }
-        public List<AccessLevelEntry> Departments { set { m_panel.SetDepartments(value); } }
+        public List<FieldMappingEntry> UserFields { set { m_panel.SetAfasKeys(value); } }
+        public List<AccessLevelEntry> Departments { set { m_panel.SetAfasKeys(value); } }
         /// <summary>
         /// The property list in the panel is only replaced when the new result has properties, but
         /// the key check is always reset, because its earlier result applied to the old data.
@@ -63,16 +64,16 @@ namespace Net2AFASSyncServerMgr.Controller
             m_parseResult = value;
             if (value != null && value.Properties != null && value.Properties.Count > 0)
             {
-                m_panel.SetAFASProperties(new List<String>(value.Properties.Keys));
+                m_panel.SetAfasKeys(new List<String>(value.Properties.Keys));
             }
             IsAFASKeyChecked = false;
         } }
 
-        public string Net2MarkerField { get { return m_panel.Net2MarkerField; } }
-        public string AFASKeyProperty { get { return m_panel.AFASKeyProperty; } }
-        public bool IsAFASKeyChecked { get { return m_panel.IsAFASKeyChecked; } set { m_panel.IsAFASKeyChecked = value; } }
-        public bool ExpectMifareCards { get { return m_panel.CardIsMifare; } }
-        public bool ByteswapMifareCards { get { return m_panel.MifareIsHex; } }
+        public string Net2MarkerField { get { return m_panel.GetNet2MarkerField(); } }
+        public string AFASKeyProperty { get { return m_panel.GetAfasKey(); } }
+        public bool IsAFASKeyChecked { get { return m_panel.IsRunning(); } set { m_panel.SetRunning(value); } }
+        public bool ExpectMifareCards { get { return m_panel.GetExpectMifare(); } }
+        public bool ByteswapMifareCards { get { return m_panel.GetByteswap(); } }
 
         #endregion // #region Public Properties
 
@@ -82,23 +83,23 @@ namespace Net2AFASSyncServerMgr.Controller
         {
             // Init fills the panel from the stored settings; WriteSettings copies nothing back
             // until this has run.
-            m_panel.SetPathToLog(SettingsDefaults.BaseDir, m_settings.LoggingPath);
-            m_panel.Net2MarkerField = m_settings.Net2MarkerField;
-            m_panel.ExpiryMonthRange = m_settings.MaxMonthsBeforeStartCheckFails;
-            m_panel.AFASKeyProperty = m_settings.AFASKeyProperty;
-            m_panel.CardIsMifare = m_settings.CardIsMifare;
-            m_panel.MifareIsHex = m_settings.MifareIsHex;
-            m_panel.FutureUserId = m_settings.FutureUserId;
-            m_panel.IsFutureUserIdAllowed = m_settings.FutureUserIdAllowed;
-            m_panel.UserFieldMaxLength = m_settings.UserFieldMaxLength;
-            m_panel.IsExpiryChecked = m_settings.ExpresEndBeforeStart;
-            m_panel.IsMinDOBChecked = m_settings.UseMinDateOfBirth;
-            m_panel.WhenValidFromPassed = m_settings.WhenValidFromPassed;
-            m_panel.WhenExpiryPassed = m_settings.WhenExpiryPassed;
-            m_panel.FieldConversion = m_settings.CardConversion;
-            m_panel.IsDepartmentChecked = m_settings.DepartmentIsChecked;
-            m_panel.IsUserFieldChecked = m_settings.UserFieldIsChecked;
-            m_panel.UserFieldPath = m_settings.UserFieldPath;
+            m_panel.LoadCardTypes(AfasSyncClient.B.SettingsCatalog.h(), m_settings.GetCardType());
+            m_panel.SelectNet2MarkerField(m_settings.GetConnectorId());
+            m_panel.SetSyncInterval(m_settings.GetSyncIntervalSec());
+            m_panel.SelectAfasKey(m_settings.GetMarkerField());
+            m_panel.SetExpectMifare(m_settings.GetInvalidateUsersWhenExpired());
+            m_panel.SetByteswap(m_settings.GetByteswapMifareCards());
+            m_panel.SelectDepartment(m_settings.GetDepartmentId());
+            m_panel.SetDepartmentOnce(m_settings.GetSyncDepartment());
+            m_panel.SelectAccessLevel(m_settings.GetAccessLevelId());
+            m_panel.SetAccessLevelOnce(m_settings.GetSyncAccessLevel());
+            m_panel.SetAlarmUser(m_settings.GetSyncAlarmUserFlag());
+            m_panel.SetAlarmUserOnce(m_settings.GetSyncAlarmUser());
+            m_panel.SetAntiPassbackUser(m_settings.GetExpectMifareCards());
+            m_panel.SetAntiPassbackUserOnce(m_settings.GetSyncAntiPassbackUser());
+            m_panel.SetInvalidateWhenExpired(m_settings.GetMoveToInvalidateUsers());
+            m_panel.SetMoveMethod(m_settings.GetSyncEnabled());
+            m_panel.SetInvalidatedDepartment(m_settings.GetDepartmentName());
             m_initialized = true;
         }
 
@@ -117,13 +118,13 @@ namespace Net2AFASSyncServerMgr.Controller
         /// </summary>
         public bool IsValid()
         {
-            // The user field path is needed only when the user field option is on.
-            if (m_panel.IsUserFieldChecked && String.IsNullOrWhiteSpace(m_panel.UserFieldPath))
+            // The invalidation department is needed only when invalidated users are moved.
+            if (m_panel.GetMoveMethod() && String.IsNullOrWhiteSpace(m_panel.GetInvalidatedDepartment()))
             {
                 return false;
             }
-            // The user field must not be the same field as the credential field.
-            if (m_panel.UserFieldPath.Equals(m_panel.CredentialField))
+            // The invalidation department must not be the default department.
+            if (m_panel.GetInvalidatedDepartment().Equals(m_panel.GetDepartmentName()))
             {
                 return false;
             }
@@ -143,23 +144,23 @@ namespace Net2AFASSyncServerMgr.Controller
         {
             // Every option saved in WriteSettings must also be compared here, or edits to it are
             // not seen as a change.
-            var result = m_settings.MaxMonthsBeforeStartCheckFails != m_panel.ExpiryMonthRange
-                || m_settings.Net2MarkerField != m_panel.Net2MarkerField
-                || m_settings.AFASKeyProperty != m_panel.AFASKeyProperty
-                || m_settings.CardIsMifare != m_panel.CardIsMifare
-                || m_settings.LoggingPath != m_panel.PathToLog
-                || m_settings.MifareIsHex != m_panel.MifareIsHex
-                || m_settings.FutureUserId != m_panel.FutureUserId
-                || m_settings.FutureUserIdAllowed != m_panel.IsFutureUserIdAllowed
-                || m_settings.UserFieldMaxLength != m_panel.UserFieldMaxLength
-                || m_settings.ExpresEndBeforeStart != m_panel.IsExpiryChecked
-                || m_settings.UseMinDateOfBirth != m_panel.IsMinDOBChecked
-                || m_settings.WhenValidFromPassed != m_panel.WhenValidFromPassed
-                || m_settings.WhenExpiryPassed != m_panel.WhenExpiryPassed
-                || m_settings.CardConversion != m_panel.FieldConversion
-                || m_settings.DepartmentIsChecked != m_panel.IsDepartmentChecked
-                || m_settings.UserFieldIsChecked != m_panel.IsUserFieldChecked
-                || m_settings.UserFieldPath != m_panel.UserFieldPath
+            var result = m_settings.GetSyncIntervalSec() != m_panel.GetSyncInterval()
+                || m_settings.GetConnectorId() != m_panel.GetNet2MarkerField()
+                || m_settings.GetMarkerField() != m_panel.GetAfasKey()
+                || m_settings.GetInvalidateUsersWhenExpired() != m_panel.GetExpectMifare()
+                || m_settings.GetCardType() != m_panel.GetCardType()
+                || m_settings.GetByteswapMifareCards() != m_panel.GetByteswap()
+                || m_settings.GetDepartmentId() != m_panel.GetDepartmentId()
+                || m_settings.GetSyncDepartment() != m_panel.GetDepartmentOnce()
+                || m_settings.GetAccessLevelId() != m_panel.GetAccessLevelId()
+                || m_settings.GetSyncAccessLevel() != m_panel.GetAccessLevelOnce()
+                || m_settings.GetSyncAlarmUserFlag() != m_panel.GetAlarmUser()
+                || m_settings.GetSyncAlarmUser() != m_panel.GetAlarmUserOnce()
+                || m_settings.GetExpectMifareCards() != m_panel.GetAntiPassbackUser()
+                || m_settings.GetSyncAntiPassbackUser() != m_panel.GetAntiPassbackUserOnce()
+                || m_settings.GetMoveToInvalidateUsers() != m_panel.GetInvalidateWhenExpired()
+                || m_settings.GetSyncEnabled() != m_panel.GetMoveMethod()
+                || m_settings.GetDepartmentName() != m_panel.GetInvalidatedDepartment()
                 ;
             m_logger.DebugFormat("IsChanged() -> {0}", result);
             return result;
@@ -174,30 +175,30 @@ namespace Net2AFASSyncServerMgr.Controller
             // stored settings with defaults.
             if (m_initialized)
             {
-                m_settings.Net2MarkerField = m_panel.Net2MarkerField;
-                m_settings.MaxMonthsBeforeStartCheckFails = m_panel.ExpiryMonthRange;
-                m_settings.AFASKeyProperty = m_panel.AFASKeyProperty;
-                m_settings.CardIsMifare = m_panel.CardIsMifare;
-                m_settings.LoggingPath = m_panel.PathToLog;
-                m_settings.MifareIsHex = m_panel.MifareIsHex;
-                m_settings.FutureUserId = m_panel.FutureUserId;
-                m_settings.FutureUserIdAllowed = m_panel.IsFutureUserIdAllowed;
-                m_settings.UserFieldMaxLength = m_panel.UserFieldMaxLength;
-                m_settings.ExpresEndBeforeStart = m_panel.IsExpiryChecked;
-                m_settings.UseMinDateOfBirth = m_panel.IsMinDOBChecked;
-                m_settings.WhenValidFromPassed = m_panel.WhenValidFromPassed;
-                m_settings.WhenExpiryPassed = m_panel.WhenExpiryPassed;
-                m_settings.CardConversion = m_panel.FieldConversion;
-                m_settings.DepartmentIsChecked = m_panel.IsDepartmentChecked;
-                m_settings.UserFieldIsChecked = m_panel.IsUserFieldChecked;
-                m_settings.UserFieldPath = m_panel.UserFieldPath;
+                m_settings.SetConnectorId(m_panel.GetNet2MarkerField());
+                m_settings.SetSyncIntervalSec(m_panel.GetSyncInterval());
+                m_settings.SetMarkerField(m_panel.GetAfasKey());
+                m_settings.SetInvalidateUsersWhenExpired(m_panel.GetExpectMifare());
+                m_settings.SetCardType(m_panel.GetCardType());
+                m_settings.SetByteswapMifareCards(m_panel.GetByteswap());
+                m_settings.SetDepartmentId(m_panel.GetDepartmentId());
+                m_settings.SetSyncDepartment(m_panel.GetDepartmentOnce());
+                m_settings.SetAccessLevelId(m_panel.GetAccessLevelId());
+                m_settings.SetSyncAccessLevel(m_panel.GetAccessLevelOnce());
+                m_settings.SetSyncAlarmUserFlag(m_panel.GetAlarmUser());
+                m_settings.SetSyncAlarmUser(m_panel.GetAlarmUserOnce());
+                m_settings.SetExpectMifareCards(m_panel.GetAntiPassbackUser());
+                m_settings.SetSyncAntiPassbackUser(m_panel.GetAntiPassbackUserOnce());
+                m_settings.SetMoveToInvalidateUsers(m_panel.GetInvalidateWhenExpired());
+                m_settings.SetSyncEnabled(m_panel.GetMoveMethod());
+                m_settings.SetDepartmentName(m_panel.GetInvalidatedDepartment());
             }
 
             // The stored success flag is cleared when the page is invalid, even after the values
             // were saved.
             if (!IsValid())
             {
-                m_settings.EvaluatedSucessfully = false;
+                m_settings.c(false);
             }
         }
 
@@ -218,7 +219,7 @@ namespace Net2AFASSyncServerMgr.Controller
         private void HandleCheckAFASKey(object sender, EventArgs args)
         {
             var isUnique = false;
-            var afasKeyProperty = m_panel.AFASKeyProperty;
+            var afasKeyProperty = m_panel.GetAfasKey();
             if (!String.IsNullOrWhiteSpace(afasKeyProperty))
             {
                 // Without parse data or a key name, isUnique stays false and the check fails.

@@ -1,0 +1,40 @@
+namespace A
+{
+    /// <summary>
+    /// A Net2 access level or department: its id and its name, listed by name.
+    /// </summary>
+    public class AccessLevelEntry
+    {
+        private int id;
+
+        private string name;
+
+        public int A()
+        {
+            return id;
+        }
+
+        public void A(int value)
+        {
+            id = value;
+        }
+
+        public string a()
+        {
+            return name;
+        }
+
+        public void A(string value)
+        {
+            name = value;
+        }
+
+        /// <summary>
+        /// Returns the name so list and combo controls display it directly.
+        /// </summary>
+        public override string ToString()
+        {
+            return a();
+        }
+    }
+}
