@@ -201,8 +201,8 @@ namespace AfasSync.Tests.Manager
                         Assert.StartsWith(ctrl.IsAFASKeyChecked ? Lang.success : Lang.failed, Ui.NextMessage());
                         return ctrl.IsAFASKeyChecked;
                     };
-                    Assert.True(check(1, "2"));
-                    Assert.False(check(12, "12"));
+                    Assert.True(check(1L, "2"));
+                    Assert.False(check(12L, "12"));
                     Assert.False(check("a", null));
                     Assert.False(check("a", true));
                     Assert.False(check("a", Missing));

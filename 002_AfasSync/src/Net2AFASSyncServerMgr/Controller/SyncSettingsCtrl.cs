@@ -212,9 +212,9 @@ namespace Net2AFASSyncServerMgr.Controller
         }
 
         /// <summary>
-        /// Every user must have a non-null string or Int32 value for the key and no two values may
-        /// be equal. Comparison is on the text, so the integer 12 and the string "12" count as the
-        /// same value.
+        /// Every user must have a non-null string or integer value (Int64, as fetched) for the key
+        /// and no two values may be equal. Comparison is on the text, so the integer 12 and the
+        /// string "12" count as the same value.
         /// </summary>
         private void HandleCheckAFASKey(object sender, EventArgs args)
         {
@@ -240,15 +240,15 @@ namespace Net2AFASSyncServerMgr.Controller
                             isUnique = false;
                             break;
                         }
-                        else if (!(value is String) && !(value is Int32))
+                        else if (!(value is String) && !(value is Int32) && !(value is Int64))
                         {
                             isUnique = false;
                             break;
                         }
                         string test;
-                        if (value is Int32)
+                        if (value is Int32 || value is Int64)
                         {
-                            test = ((Int32)value).ToString();
+                            test = value.ToString();
                         }
                         else
                         {
