@@ -106,13 +106,19 @@ namespace AfasSync.Tests.Manager
         {
             Ui.Run(() =>
             {
-                using (var m = new ManagerHarness(new ServiceHarness(Clean())))
+                var service = new ServiceHarness(Clean());
+                service.Settings.SetMarkerField("Achternaam");
+                using (var m = new ManagerHarness(service))
                 {
+                    // A Save before any fetch keeps the stored options; a fetch selects them.
+                    m.Click("Save");
+                    Assert.Equal("Achternaam", new SyncSettings().GetMarkerField());
                     m.Fetch();
                     m.Click("Next >");
                     m.Click("Next >");
                     var panel = m.Page<SyncSettingsPanel>();
                     Assert.True(panel.Visible);
+                    Assert.Equal("Achternaam", panel.GetAfasKey());
                     Assert.Equal("Field10_50", panel.GetNet2MarkerField());
                     panel.SelectDepartment(2);
                     Assert.Equal("Visitors", panel.GetDepartmentName());
@@ -165,6 +171,17 @@ namespace AfasSync.Tests.Manager
                     m.Click("Save");
                     Assert.False(new SyncSettings().R());
 
+                    // A mapping changed after Evaluate must be evaluated again.
+                    m.Evaluate();
+                    m.Click("< Back");
+                    m.Click("< Back");
+                    m.Page<FieldMappingPanel>().ResetRows();
+                    m.Page<FieldMappingPanel>().SetMappings(new List<string[]> { new[] { "Medewerker", "Field3_50" }, new[] { "Voornaam", "FirstName" } });
+                    m.Click("Save");
+                    Assert.False(new SyncSettings().R());
+
+                    m.Click("Next >");
+                    m.Click("Next >");
                     m.Evaluate();
                     m.Click("Save");
                     var saved = new SyncSettings();

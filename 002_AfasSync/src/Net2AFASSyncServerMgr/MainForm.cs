@@ -32,6 +32,7 @@ namespace Net2AFASSyncServerMgr
         private readonly Button m_back;
         private readonly Button m_next;
         private int m_page;
+        private bool m_syncInitialized;
 
         public MainForm(SyncSettings settings, Net2Connector net2)
         {
@@ -55,6 +56,7 @@ namespace Net2AFASSyncServerMgr
             m_pages = new I_Controller[] { m_afas, null, m_sync, m_evaluation };
 
             m_afas.OnParseResult += HandleParseResult;
+            m_mapping.AddMappingChanged(HandleMappingChanged);
             foreach (I_Controller page in m_pages)
             {
                 if (page != null)
@@ -73,8 +75,9 @@ namespace Net2AFASSyncServerMgr
             m_mapping.SetNet2Fields(lists.GetFieldMappings());
             m_mapping.SetMappings(settings.GetFieldMappings());
 
+            // The options page is filled from the stored settings once the first fetch has given it
+            // the AFAS properties to select the stored key from (HandleParseResult).
             m_afas.Init();
-            m_sync.Init();
             m_evaluation.Init();
             ShowPage(0);
         }
@@ -98,6 +101,20 @@ namespace Net2AFASSyncServerMgr
             m_sync.AFASParseResult = parseResult;
             m_evaluation.AFASParseResult = parseResult;
             m_mapping.SetAfasPropertyNames(new List<string>(parseResult.Properties.Keys));
+            if (!m_syncInitialized)
+            {
+                m_sync.Init();
+                m_syncInitialized = true;
+            }
+        }
+
+        /// <summary>
+        /// A changed mapping makes the last evaluation stale, as new AFAS data does.
+        /// </summary>
+        private void HandleMappingChanged(object sender, EventArgs e)
+        {
+            m_evaluation.IsEvaluated = false;
+            UpdateButtons();
         }
 
         /// <summary>
