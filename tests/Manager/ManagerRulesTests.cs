@@ -241,6 +241,15 @@ namespace AfasSync.Tests.Manager
                     SyncSettingsPanel panel;
                     var ctrl = SyncPage(h.Settings, out panel);
                     Assert.False(ctrl.IsChanged());
+                    // An edit of an option is passed on, and the host is told the page's validity.
+                    int told = 0;
+                    ctrl.OnValidityChanged += (s, valid) => told++;
+                    Action<Action> edit = set => { int before = told; set(); Assert.True(told > before); };
+                    edit(() => panel.SetDepartmentOnce(!panel.GetDepartmentOnce()));
+                    edit(() => panel.SetAccessLevelOnce(!panel.GetAccessLevelOnce()));
+                    edit(() => panel.SetAlarmUserOnce(!panel.GetAlarmUserOnce()));
+                    edit(() => panel.SetAntiPassbackUserOnce(!panel.GetAntiPassbackUserOnce()));
+                    edit(() => panel.LoadCardTypes(AfasSyncClient.B.SettingsCatalog.h(), 2));
                     panel.SetSyncInterval(30);
                     Assert.True(ctrl.IsChanged());
                     panel.SelectNet2MarkerField("Field5_50");
@@ -293,12 +302,21 @@ namespace AfasSync.Tests.Manager
                     Ui.NextMessage();
                     Assert.True(ctrl.IsValid());
 
-                    panel.SetMoveMethod(true);
-                    panel.SetInvalidatedDepartment(" ");
-                    Assert.False(ctrl.IsValid());
+                    bool? told = null;
+                    ctrl.OnValidityChanged += (s, valid) => told = valid;
                     panel.SetMoveMethod(false);
-                    Assert.True(ctrl.IsValid());
+                    panel.SetInvalidatedDepartment(" ");
+                    Assert.True(told);
+                    // Moving needs a department: the switch itself tells the host the page is invalid.
+                    panel.SetMoveMethod(true);
+                    Assert.False(told);
+                    panel.SetMoveMethod(false);
+                    Assert.True(told);
+                    // The default department is refused as the invalidation department only when
+                    // users are moved.
                     panel.SetInvalidatedDepartment(panel.GetDepartmentName());
+                    Assert.True(ctrl.IsValid());
+                    panel.SetMoveMethod(true);
                     Assert.False(ctrl.IsValid());
                     ctrl.WriteSettings();
                     Assert.False(h.Settings.R());

@@ -110,16 +110,20 @@ namespace AfasSyncClient
                 throw e;
             }
 
-            // A non-success status throws before the body is read.
-            if (!response.IsSuccessStatusCode)
-                throw new AfasClientException(string.Format("Bad response received from AFAS webservice: {0}", response.StatusCode));
+            // The response and its content are released on every path, including the throw.
+            using (response)
+            {
+                // A non-success status throws before the body is read.
+                if (!response.IsSuccessStatusCode)
+                    throw new AfasClientException(string.Format("Bad response received from AFAS webservice: {0}", response.StatusCode));
 
-            string data = response.Content.ReadAsStringAsync().Result;
+                string data = response.Content.ReadAsStringAsync().Result;
 
-            if (verboseOutput)
-                klg.DebugFormat("Response from AFAS webservice:\n{0}", data);
+                if (verboseOutput)
+                    klg.DebugFormat("Response from AFAS webservice:\n{0}", data);
 
-            return Parse(data);
+                return Parse(data);
+            }
         }
 
         /// <summary>

@@ -188,8 +188,8 @@ namespace AfasSyncClient {
 				string[] cf = mru.GetCustomFieldValuesNoZero();
 				cf[_CustomFieldIx] = StringTable.GetString14();
 				int NewUserId = -1;
-				// Any exception leaves NewUserId at -1, so a throw is reported the same way as a
-				// refused create.
+				// Any exception is logged with its cause and leaves NewUserId at -1, so a throw is
+				// then reported the same way as a refused create.
 				try {
 					NewUserId = _CustomFieldLinkedTrait.a(
 						mru.AccessLevelId,
@@ -207,7 +207,7 @@ namespace AfasSyncClient {
 						mru.Fax,
 						mru.ExpiryDate.Value,
 						cf);
-				} catch (Exception) { }
+				} catch (Exception ex) { logger.Error(ex); }
 				if (NewUserId > 0) {
 					mru.UserId = NewUserId;
 					string displaystring = mru.GetKeyedUserName(true);

@@ -215,16 +215,16 @@ namespace AfasSyncClient
                     return;
                 }
                 int check_last_department_id = reconcile_department();
-                // This value is passed to the mapper as its permission to invalidate.
-                // reconcile_users makes its own separate decision from check_last_department_id.
+                // Net2's allow-duplicate-PINs setting, which the mapper takes as allowDuplicatePins.
+                // Invalidation is decided in reconcile_users, from check_last_department_id alone.
                 bool allow_invalidation = m_sync_job.IsServiceAvailable();
                 if (m_stopping)
                 {
                     return;
                 }
-                // This first map excludes tokens from the invalidation department, so cards held
-                // by users who have already been invalidated are not counted as taken. The second
-                // map below covers all tokens.
+                // The first map (Net2 department names to ids, the mapper's department map) leaves
+                // out the invalidation department, so no AFAS value assigns a user to it. The
+                // second map holds the access levels.
                 Dictionary<string, int> net2_card_type_codes_to_ids = m_sync_job.LoadTokenIdsExcept(
                     check_last_department_id);
                 Dictionary<string, int> net2_card_type_ids_to_codes = m_sync_job.LoadTokenIds();

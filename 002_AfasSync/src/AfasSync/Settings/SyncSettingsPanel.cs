@@ -10,8 +10,9 @@ namespace AfasSync.Settings
 {
     /// <summary>
     /// Settings panel for the sync service. Each setting is read and written through a Get/Set pair
-    /// on its control. Most controls forward their change events to SettingChanged, so a Set call
-    /// made after construction can raise SettingsChanged just like a user edit.
+    /// on its control. Every setting control forwards its change events to SettingChanged, some
+    /// through a handler of their own, so a Set call made after construction can raise
+    /// SettingsChanged just like a user edit.
     /// </summary>
     public class SyncSettingsPanel : UserControl
     {
@@ -547,10 +548,13 @@ namespace AfasSync.Settings
         // On changing expired user action type, update the visibility of the select department controls.
         private void InvalidationMethodChanged(object sender, EventArgs e)
         {
-            // Only visibility changes. The text is kept, so GetInvalidatedDepartment still returns
-            // it while purge is selected.
+            // The department controls are only hidden. The text is kept, so GetInvalidatedDepartment
+            // still returns it while purge is selected.
             moveToDepartmentLabel.Visible = moveRadioButton.Checked;
             invalidatedDepartmentTextBox.Visible = moveRadioButton.Checked;
+
+            // The method is a setting of its own, so its change is forwarded too.
+            this.SettingChanged(sender, e);
         }
 
         // Forward a value change in one of the controls under the Settings panel, so that the
@@ -702,6 +706,7 @@ namespace AfasSync.Settings
             cardTypeComboBox.Name = StringTable.GetString147();
             cardTypeComboBox.Size = new Size(289, 27);
             cardTypeComboBox.TabIndex = 93;
+            cardTypeComboBox.SelectedIndexChanged += new EventHandler(SettingChanged);
             // 
             // cardTypeLabel
             // 
@@ -818,6 +823,7 @@ namespace AfasSync.Settings
             antiPassbackUserOnceCheckBox.Size = new Size(15, 14);
             antiPassbackUserOnceCheckBox.TabIndex = 102;
             antiPassbackUserOnceCheckBox.UseVisualStyleBackColor = true;
+            antiPassbackUserOnceCheckBox.CheckedChanged += new EventHandler(SettingChanged);
             // 
             // alarmUserOnceLabel
             // 
@@ -838,6 +844,7 @@ namespace AfasSync.Settings
             alarmUserOnceCheckBox.Size = new Size(15, 14);
             alarmUserOnceCheckBox.TabIndex = 100;
             alarmUserOnceCheckBox.UseVisualStyleBackColor = true;
+            alarmUserOnceCheckBox.CheckedChanged += new EventHandler(SettingChanged);
             // 
             // accessLevelOnceLabel
             // 
@@ -858,6 +865,7 @@ namespace AfasSync.Settings
             accessLevelOnceCheckBox.Size = new Size(15, 14);
             accessLevelOnceCheckBox.TabIndex = 98;
             accessLevelOnceCheckBox.UseVisualStyleBackColor = true;
+            accessLevelOnceCheckBox.CheckedChanged += new EventHandler(SettingChanged);
             // 
             // departmentOnceLabel
             // 
@@ -878,6 +886,7 @@ namespace AfasSync.Settings
             departmentOnceCheckBox.Size = new Size(15, 14);
             departmentOnceCheckBox.TabIndex = 93;
             departmentOnceCheckBox.UseVisualStyleBackColor = true;
+            departmentOnceCheckBox.CheckedChanged += new EventHandler(SettingChanged);
             // 
             // antiPassbackUserCheckBox
             // 

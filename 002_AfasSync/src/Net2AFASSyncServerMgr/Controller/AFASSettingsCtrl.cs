@@ -222,13 +222,13 @@ namespace Net2AFASSyncServerMgr.Controller
         {
             if (null != OnValidityChanged)
             {
-                // Exceptions from subscribers are swallowed so a failing listener cannot break
-                // editing or fetch completion.
+                // Exceptions from subscribers are logged and not passed on, so a failing listener
+                // cannot break editing or fetch completion.
                 try
                 {
                     OnValidityChanged(this, IsValid());
                 }
-                catch (Exception) {/* backstop */}
+                catch (Exception ex) { m_logger.Error(ex); }
             }
         }
         #endregion

@@ -319,16 +319,17 @@ namespace Net2AFASSyncServerMgr.Controller
         /// </summary>
         protected void CheckValidation(bool silent)
         {
-            // Exceptions thrown by listeners are swallowed so a failing handler cannot break the
-            // worker completion or the change flow.
+            // Exceptions thrown by listeners are logged and not passed on, so a failing handler
+            // cannot break the worker completion or the change flow.
             if (OnValidityChanged != null)
             {
                 try
                 {
                     OnValidityChanged(this, IsValid());
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    m_logger.Error(ex);
                 }
             }
 

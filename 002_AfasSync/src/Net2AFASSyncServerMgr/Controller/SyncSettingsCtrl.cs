@@ -123,8 +123,8 @@ namespace Net2AFASSyncServerMgr.Controller
             {
                 return false;
             }
-            // The invalidation department must not be the default department.
-            if (m_panel.GetInvalidatedDepartment().Equals(m_panel.GetDepartmentName()))
+            // When users are moved, the invalidation department must not be the default department.
+            if (m_panel.GetMoveMethod() && m_panel.GetInvalidatedDepartment().Equals(m_panel.GetDepartmentName()))
             {
                 return false;
             }
@@ -301,8 +301,9 @@ namespace Net2AFASSyncServerMgr.Controller
                 {
                     OnValidityChanged(this, IsValid());
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    m_logger.Error(ex);
                 }
             }
 
