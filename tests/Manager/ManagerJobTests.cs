@@ -107,12 +107,12 @@ namespace AfasSync.Tests.Manager
             Ui.Run(() =>
             {
                 var service = new ServiceHarness(Clean());
-                service.Settings.SetMarkerField("Achternaam");
+                service.Settings.SetAfasKeyProperty("Achternaam");
                 using (var m = new ManagerHarness(service))
                 {
                     // A Save before any fetch keeps the stored options; a fetch selects them.
                     m.Click("Save");
-                    Assert.Equal("Achternaam", new SyncSettings().GetMarkerField());
+                    Assert.Equal("Achternaam", new SyncSettings().GetAfasKeyProperty());
                     m.Fetch();
                     m.Click("Next >");
                     m.Click("Next >");
@@ -164,12 +164,12 @@ namespace AfasSync.Tests.Manager
             {
                 using (var m = new ManagerHarness(new ServiceHarness(Clean())))
                 {
-                    m.Service.Settings.c(false);
+                    m.Service.Settings.SetEvaluated(false);
                     ToCheckedKey(m);
                     m.Page<SyncSettingsPanel>().SetSyncInterval(30);
                     m.Click("Next >");
                     m.Click("Save");
-                    Assert.False(new SyncSettings().R());
+                    Assert.False(new SyncSettings().IsEvaluated());
 
                     // A mapping changed after Evaluate must be evaluated again.
                     m.Evaluate();
@@ -178,16 +178,16 @@ namespace AfasSync.Tests.Manager
                     m.Page<FieldMappingPanel>().ResetRows();
                     m.Page<FieldMappingPanel>().SetMappings(new List<string[]> { new[] { "Medewerker", "Field3_50" }, new[] { "Voornaam", "FirstName" } });
                     m.Click("Save");
-                    Assert.False(new SyncSettings().R());
+                    Assert.False(new SyncSettings().IsEvaluated());
 
                     m.Click("Next >");
                     m.Click("Next >");
                     m.Evaluate();
                     m.Click("Save");
                     var saved = new SyncSettings();
-                    Assert.True(saved.R());
+                    Assert.True(saved.IsEvaluated());
                     Assert.Equal(30, saved.GetSyncIntervalSec());
-                    Assert.Equal("Medewerker", saved.GetMarkerField());
+                    Assert.Equal("Medewerker", saved.GetAfasKeyProperty());
 
                     saved.SetSyncIntervalSec(1);
                     m.Service.Logic.Start(saved);

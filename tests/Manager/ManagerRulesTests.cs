@@ -169,13 +169,13 @@ namespace AfasSync.Tests.Manager
                     var page = EvaluationPage(h.Settings);
                     Assert.False(page.IsValid());
                     page.WriteSettings();
-                    Assert.False(h.Settings.R());
+                    Assert.False(h.Settings.IsEvaluated());
 
                     Assert.NotEmpty(Evaluate(page, Data(User("Pin", "x")), "Pin=PIN"));
                     Assert.True(page.IsValid());
-                    h.Settings.c(true);
+                    h.Settings.SetEvaluated(true);
                     page.WriteSettings();
-                    Assert.True(h.Settings.R());
+                    Assert.True(h.Settings.IsEvaluated());
 
                     page.AFASParseResult = Data(User("Pin", "1"));
                     Assert.False(page.IsValid());
@@ -275,10 +275,10 @@ namespace AfasSync.Tests.Manager
                         Assert.False(ctrl.IsChanged());
                         var s = new SyncSettings();
                         Assert.Equal(new object[] { 30, "Field5_50", "Voornaam", 2, 2, 2, "Gone", b, !b, b, !b, b, !b, b, !b, b, !b },
-                            new object[] { s.GetSyncIntervalSec(), s.GetConnectorId(), s.GetMarkerField(), s.GetCardType(), s.GetDepartmentId(),
-                                s.GetAccessLevelId(), s.GetDepartmentName(), s.GetInvalidateUsersWhenExpired(), s.GetByteswapMifareCards(),
-                                s.GetSyncDepartment(), s.GetSyncAccessLevel(), s.GetSyncAlarmUserFlag(), s.GetSyncAlarmUser(),
-                                s.GetExpectMifareCards(), s.GetSyncAntiPassbackUser(), s.GetMoveToInvalidateUsers(), s.GetSyncEnabled() });
+                            new object[] { s.GetSyncIntervalSec(), s.GetNet2MarkerField(), s.GetAfasKeyProperty(), s.GetCardType(), s.GetDepartmentId(),
+                                s.GetAccessLevelId(), s.GetInvalidatedUsersDepartment(), s.GetExpectMifareCards(), s.GetByteswapMifareCards(),
+                                s.GetDepartmentIdOnce(), s.GetAccessLevelIdOnce(), s.GetAlarmUser(), s.GetAlarmUserOnce(),
+                                s.GetAntiPassbackUser(), s.GetAntiPassbackUserOnce(), s.GetInvalidateUsersWhenExpired(), s.GetMoveToInvalidateUsers() });
                         SyncSettingsPanel loaded;
                         Assert.False(SyncPage(s, out loaded).IsChanged());
                     }
@@ -319,7 +319,7 @@ namespace AfasSync.Tests.Manager
                     panel.SetMoveMethod(true);
                     Assert.False(ctrl.IsValid());
                     ctrl.WriteSettings();
-                    Assert.False(h.Settings.R());
+                    Assert.False(h.Settings.IsEvaluated());
                 }
             });
         }
@@ -336,7 +336,7 @@ namespace AfasSync.Tests.Manager
                     var view = View<SettingsView>(form);
                     ctrl.WriteSettings();
                     Assert.Equal("test", new SyncSettings().GetEnvironmentId());
-                    Assert.False(h.Settings.R());
+                    Assert.False(h.Settings.IsEvaluated());
 
                     h.Settings.SetConnectorIds(new List<string> { "PXWerknemers", "Other" });
                     ctrl.Init();
@@ -351,13 +351,13 @@ namespace AfasSync.Tests.Manager
                     view.EnvironmentId = "other";
                     Assert.False(ctrl.IsValid());
 
-                    h.Settings.c(true);
+                    h.Settings.SetEvaluated(true);
                     ctrl.WriteSettings();
                     var saved = new SyncSettings();
                     Assert.Equal("other", saved.GetEnvironmentId());
                     Assert.Equal(new[] { "PXWerknemers" }, saved.GetConnectorIds());
                     Assert.Equal(ServiceHarness.Token, saved.GetApplicationToken());
-                    Assert.False(saved.R());
+                    Assert.False(saved.IsEvaluated());
                 }
             });
         }

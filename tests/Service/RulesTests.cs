@@ -74,24 +74,24 @@ namespace AfasSync.Tests.Service
                 var settings = new SyncSettings();
                 Assert.Equal(60, settings.GetSyncIntervalSec());
                 Assert.Equal(new[] { "PXWerknemers" }, settings.GetConnectorIds());
-                Assert.Equal("Field10_50", settings.GetConnectorId());
-                Assert.True(settings.GetExpectMifareCards());
-                Assert.False(settings.R());
-                settings.A("SyncIntervalSec", "soon");
+                Assert.Equal("Field10_50", settings.GetNet2MarkerField());
+                Assert.True(settings.GetAntiPassbackUser());
+                Assert.False(settings.IsEvaluated());
+                settings.SetSetting("SyncIntervalSec", "soon");
                 Assert.Equal(60, settings.GetSyncIntervalSec());
 
                 settings.SetConnectorIds(new List<string> { " a", "b ", "", "a" });
                 settings.SetApplicationToken("token");
                 settings.SetFieldMappings(new List<string[]> { new[] { "Nr", "Field3_50" }, new[] { "Naam", "FirstName" }, new[] { "Pin", "PIN" } });
                 settings.SetFieldMappings(new List<string[]> { new[] { "Naam", "FirstName" } });
-                settings.c(true);
+                settings.SetEvaluated(true);
 
                 var reread = new SyncSettings();
                 Assert.Equal(new[] { "a", "b" }, reread.GetConnectorIds());
                 Assert.Equal("token", reread.GetApplicationToken());
                 Assert.DoesNotContain("token", File.ReadAllText(file).Replace("ApplicationToken", ""));
                 Assert.Equal(new[] { new[] { "Naam", "FirstName" } }, reread.GetFieldMappings());
-                Assert.True(reread.R());
+                Assert.True(reread.IsEvaluated());
             }
             finally
             {

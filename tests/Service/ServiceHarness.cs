@@ -60,19 +60,19 @@ namespace AfasSync.Tests.Service
 
             Environment.SetEnvironmentVariable("AFASSYNC_SETTINGS", Path.Combine(Folder, "settings.ini"));
             Settings = new SyncSettings();
-            Settings.A("Net2Database", Database);
+            Settings.SetSetting("Net2Database", Database);
             Settings.SetEnvironmentId("test");
             Settings.SetConnectorIds(new List<string> { "PXWerknemers" });
             Settings.SetApplicationToken(Token);
             Settings.SetCustomEndpoint("http://127.0.0.1:" + port + "/{ENV}/connectors/{CONNECTOR}?skip=0&take=100000");
             Settings.SetSyncIntervalSec(1);
-            Settings.SetConnectorId("Field10_50");
-            Settings.SetMarkerField("Medewerker");
+            Settings.SetNet2MarkerField("Field10_50");
+            Settings.SetAfasKeyProperty("Medewerker");
             Settings.SetFieldMappings(new List<string[]> {
                 new[] { "Medewerker", "Field3_50" }, new[] { "Voornaam", "FirstName" }, new[] { "Achternaam", "Surname" },
                 new[] { "Kaartnummer", "Card" }, new[] { "Kenteken", "LicensePlate" }, new[] { "Pincode", "PIN" },
                 new[] { "Afdeling", "Department" }, new[] { "Toegangsniveau", "AccessLevel" }, new[] { "Uitdienst", "ExpiresEnd" } });
-            Settings.c(true);
+            Settings.SetEvaluated(true);
         }
 
         public static JObject Row(string key, string first, string card = null, string plates = null, string pin = null, string expires = null)

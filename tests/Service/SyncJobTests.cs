@@ -22,15 +22,15 @@ namespace AfasSync.Tests.Service
         {
             using (var h = ThreeEmployees())
             {
-                h.Settings.c(false);
+                h.Settings.SetEvaluated(false);
                 Assert.Contains("not saved as evaluated", Assert.Throws<Exception>(() => h.Logic.Start(h.Settings)).Message);
                 Assert.Single(Logged("ALERT Net2 AFAS Sync Server not started"));
 
-                h.Settings.c(true);
-                h.Settings.A("Net2Database", h.Folder + "/missing/net2.db");
+                h.Settings.SetEvaluated(true);
+                h.Settings.SetSetting("Net2Database", h.Folder + "/missing/net2.db");
                 Assert.Contains("Net2 can not be reached", Assert.Throws<Exception>(() => h.Logic.Start(h.Settings)).Message);
 
-                h.Settings.A("Net2Database", h.Database);
+                h.Settings.SetSetting("Net2Database", h.Database);
                 h.Settings.SetFieldMappings(new[] { new[] { "Medewerker", "Field3_50" }, new[] { "Medewerker", "Field4_50" } }.ToList());
                 Assert.Contains("mapped more than once: Medewerker", Assert.Throws<Exception>(() => h.Logic.Start(h.Settings)).Message);
 
@@ -105,7 +105,7 @@ namespace AfasSync.Tests.Service
             }
             using (var h = ThreeEmployees())
             {
-                h.Settings.SetSyncEnabled(false);
+                h.Settings.SetMoveToInvalidateUsers(false);
                 h.Logic.Start(h.Settings);
                 Assert.True(WaitForPasses(1));
                 Assert.Single(Logged("Verified user Old Leaver (key=E999)"));

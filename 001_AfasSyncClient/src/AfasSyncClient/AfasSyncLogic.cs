@@ -57,7 +57,7 @@ namespace AfasSyncClient
         {
             s_log.Debug(Text.StringTable.GetString55());
 
-            if (!m_settings.R())
+            if (!m_settings.IsEvaluated())
             {
                 global::a.AlertSender.A(Text.StringTable.GetString56(), new a.AlertBuilder().a(Text.StringTable.GetString57()));
                 throw new Exception(Text.StringTable.GetString58());
@@ -77,24 +77,24 @@ namespace AfasSyncClient
             s_log.InfoFormat(Text.StringTable.GetString63(), string.Join(Text.StringTable.GetString64(), m_settings.GetConnectorIds()));
             s_log.InfoFormat(Text.StringTable.GetString65(), global::A.SecretProtector.A(m_settings.GetApplicationToken(), true));
             s_log.InfoFormat(Text.StringTable.GetString66(), m_settings.GetSyncIntervalSec());
-            s_log.InfoFormat(Text.StringTable.GetString67(), m_settings.GetConnectorId());
-            s_log.InfoFormat(Text.StringTable.GetString68(), m_settings.GetMarkerField());
-            s_log.InfoFormat(Text.StringTable.GetString69(), m_settings.GetInvalidateUsersWhenExpired());
+            s_log.InfoFormat(Text.StringTable.GetString67(), m_settings.GetNet2MarkerField());
+            s_log.InfoFormat(Text.StringTable.GetString68(), m_settings.GetAfasKeyProperty());
+            s_log.InfoFormat(Text.StringTable.GetString69(), m_settings.GetExpectMifareCards());
             s_log.InfoFormat(Text.StringTable.GetString70(), m_settings.GetByteswapMifareCards());
             s_log.InfoFormat(Text.StringTable.GetString71(), B.SettingsCatalog.h()[m_card_type]);
             s_log.InfoFormat(Text.StringTable.GetString72(), m_settings.GetDepartmentId());
-            s_log.InfoFormat(Text.StringTable.GetString73(), m_settings.GetSyncDepartment());
+            s_log.InfoFormat(Text.StringTable.GetString73(), m_settings.GetDepartmentIdOnce());
             s_log.InfoFormat(Text.StringTable.GetString74(), m_settings.GetAccessLevelId());
-            s_log.InfoFormat(Text.StringTable.GetString75(), m_settings.GetSyncAccessLevel());
-            s_log.InfoFormat(Text.StringTable.GetString76(), m_settings.GetSyncAlarmUserFlag());
-            s_log.InfoFormat(Text.StringTable.GetString77(), m_settings.GetSyncAlarmUser());
-            s_log.InfoFormat(Text.StringTable.GetString78(), m_settings.GetExpectMifareCards());
-            s_log.InfoFormat(Text.StringTable.GetString79(), m_settings.GetSyncAntiPassbackUser());
-            s_log.InfoFormat(Text.StringTable.GetString80(), m_settings.GetMoveToInvalidateUsers());
-            s_log.InfoFormat(Text.StringTable.GetString81(), m_settings.GetSyncEnabled());
-            s_log.InfoFormat(Text.StringTable.GetString82(), m_settings.GetDepartmentName());
+            s_log.InfoFormat(Text.StringTable.GetString75(), m_settings.GetAccessLevelIdOnce());
+            s_log.InfoFormat(Text.StringTable.GetString76(), m_settings.GetAlarmUser());
+            s_log.InfoFormat(Text.StringTable.GetString77(), m_settings.GetAlarmUserOnce());
+            s_log.InfoFormat(Text.StringTable.GetString78(), m_settings.GetAntiPassbackUser());
+            s_log.InfoFormat(Text.StringTable.GetString79(), m_settings.GetAntiPassbackUserOnce());
+            s_log.InfoFormat(Text.StringTable.GetString80(), m_settings.GetInvalidateUsersWhenExpired());
+            s_log.InfoFormat(Text.StringTable.GetString81(), m_settings.GetMoveToInvalidateUsers());
+            s_log.InfoFormat(Text.StringTable.GetString82(), m_settings.GetInvalidatedUsersDepartment());
 
-            string my_department_code = m_settings.GetMarkerField();
+            string my_department_code = m_settings.GetAfasKeyProperty();
             string department_external_name = null;
             s_log.Info(Text.StringTable.GetString83());
             var map = new Dictionary<string, string>();
@@ -126,7 +126,7 @@ namespace AfasSyncClient
 
             m_sync_job = new AfasSyncJob(
                 m_net2XS,
-                m_settings.GetConnectorId(),
+                m_settings.GetNet2MarkerField(),
                 department_external_name,
                 (CardType)m_settings.GetCardType());
             
@@ -138,13 +138,13 @@ namespace AfasSyncClient
 
             m_mapper = new AfasUserMapper(
                 map,
-                m_settings.GetMarkerField(),
-                m_settings.GetConnectorId(),
+                m_settings.GetAfasKeyProperty(),
+                m_settings.GetNet2MarkerField(),
                 m_card_type,
                 m_settings.GetAccessLevelId(),
                 m_settings.GetDepartmentId(),
-                m_settings.GetSyncAlarmUserFlag(),
-                m_settings.GetExpectMifareCards());
+                m_settings.GetAlarmUser(),
+                m_settings.GetAntiPassbackUser());
 
             // Settings give the interval in seconds, while the scheduler takes milliseconds. For
             // example, 60 s becomes 60000 ms. A very large setting overflows int, because the
@@ -235,7 +235,7 @@ namespace AfasSyncClient
                     return;
                 }
                 var parse_result = m_afas_client.Fetch(
-                    m_settings.a(1));
+                    m_settings.IsDebugFlagSet(1));
                 s_log.DebugFormat(Text.StringTable.GetString94(),
                     parse_result.Users.Count);
                 if (m_stopping)
@@ -253,11 +253,11 @@ namespace AfasSyncClient
                     net2_card_type_codes_to_ids,
                     invalidated_users_department_id,
                     allow_invalidation,
-                    m_settings.GetInvalidateUsersWhenExpired(),
+                    m_settings.GetExpectMifareCards(),
                     m_settings.GetByteswapMifareCards(),
                     m_issues);
                 
-                if (m_settings.a(2))
+                if (m_settings.IsDebugFlagSet(2))
                 {
                     s_log.Debug(Text.StringTable.GetString96());
                     foreach (var afas_user in afas_users.Values)
@@ -274,7 +274,7 @@ namespace AfasSyncClient
                 var net2_users = m_sync_job.LoadUsers();
                 s_log.DebugFormat(Text.StringTable.GetString98(), net2_users.Count);
 
-                if (m_settings.a(4))
+                if (m_settings.IsDebugFlagSet(4))
                 {
                     s_log.Debug(Text.StringTable.GetString99());
                     foreach (var net2_user in net2_users.Values)
@@ -371,9 +371,9 @@ namespace AfasSyncClient
         private int reconcile_department()
         {
             int dept_id = -1;
-            if (m_settings.GetSyncEnabled())
+            if (m_settings.GetMoveToInvalidateUsers())
             {
-                string dept_code = m_settings.GetDepartmentName();
+                string dept_code = m_settings.GetInvalidatedUsersDepartment();
                 try
                 {
                     // A lookup failure is handled the same way as "not found": dept_id stays -1
@@ -412,7 +412,7 @@ namespace AfasSyncClient
             int check_last_department_id,
             SyncIssues issues)
         {
-            bool profit_is_leading = m_settings.GetMoveToInvalidateUsers();
+            bool profit_is_leading = m_settings.GetInvalidateUsersWhenExpired();
             DateTime now = DateTime.Now;
             bool allow_invalidation = check_last_department_id >= 0;
 
@@ -661,7 +661,7 @@ namespace AfasSyncClient
                     }
                 }
             }
-            if (m_settings.GetSyncDepartment())
+            if (m_settings.GetDepartmentIdOnce())
             {
                 if (!m_mapper.HasMappedValue(Text.StringTable.GetString116()))
                 {
@@ -675,21 +675,21 @@ namespace AfasSyncClient
                     }
                 }
             }
-            if (m_settings.GetSyncAccessLevel())
+            if (m_settings.GetAccessLevelIdOnce())
             {
                 if (!m_mapper.HasMappedValue(Text.StringTable.GetString117()))
                 {
                     afas_user.AccessLevelId = net2_user.AccessLevelId;
                 }
             }
-            if (m_settings.GetSyncAlarmUser())
+            if (m_settings.GetAlarmUserOnce())
             {
                 if (!m_mapper.HasMappedValue(Text.StringTable.GetString118()))
                 {
                     afas_user.AlarmUser = net2_user.AlarmUser;
                 }
             }
-            if (m_settings.GetSyncAntiPassbackUser())
+            if (m_settings.GetAntiPassbackUserOnce())
             {
                 if (!m_mapper.HasMappedValue(Text.StringTable.GetString119()))
                 {

@@ -10,13 +10,11 @@ namespace AfasSyncClient
         public const string DisplayName = "Net2 AFAS Sync Server";
         public const string ServerKey = "Net2AFASSyncServer";
 
-        [System.Runtime.CompilerServices.SpecialName]
         public override string GetServiceName()
         {
             return Text.StringTable.GetString1();
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public override string GetServiceDescription()
         {
             return Text.StringTable.GetString2();
@@ -27,7 +25,6 @@ namespace AfasSyncClient
         private const string EnvironmentIdKey = "EnvironmentId";
         private const string DefaultEnvironmentId = "12345";
 
-        [System.Runtime.CompilerServices.SpecialName]
         public string GetEnvironmentId()
         {
             try
@@ -35,7 +32,7 @@ namespace AfasSyncClient
                 // On any failure, including a missing setting, a built-in default is returned.
                 // This applies to all getters in this class. A malformed value therefore silently
                 // reverts to its default rather than failing startup.
-                return j(Text.StringTable.GetString121());
+                return GetSetting(Text.StringTable.GetString121());
             }
             catch
             {
@@ -43,24 +40,22 @@ namespace AfasSyncClient
             }
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public void SetEnvironmentId(string value)
         {
-            A(Text.StringTable.GetString121(), value);
+            SetSetting(Text.StringTable.GetString121(), value);
         }
 
         private const string ConnectorIdKey = "ConnectorId";
         private const string ApplicationTokenKey = "ApplicationToken";
         private const string CustomEndpointKey = "CustomEndpoint";
 
-        [System.Runtime.CompilerServices.SpecialName]
         public List<string> GetConnectorIds()
         {
             try
             {
                 // Stored as a single comma-joined string. The read side trims entries and drops
                 // blanks and duplicates, so the stored and returned lists can differ.
-                return SplitConnectorIds(j(Text.StringTable.GetString123()));
+                return SplitConnectorIds(GetSetting(Text.StringTable.GetString123()));
             }
             catch
             {
@@ -68,24 +63,22 @@ namespace AfasSyncClient
             }
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public void SetConnectorIds(List<string> value)
         {
-            A(Text.StringTable.GetString123(), value == null ? Text.StringTable.GetString6() :
+            SetSetting(Text.StringTable.GetString123(), value == null ? Text.StringTable.GetString6() :
                 string.Join(Text.StringTable.GetString125(), value));
         }
 
         private const int DefaultSyncIntervalSec = 60;  // Number of seconds between synchronisations
         private const string SyncIntervalSecKey = "SyncIntervalSec";
 
-        [System.Runtime.CompilerServices.SpecialName]
         public int GetSyncIntervalSec()
         {
             try
             {
                 // A non-numeric value falls back to 60 s. Zero or negative values are passed
                 // through as they are.
-                return int.Parse(j(Text.StringTable.GetString138()));
+                return int.Parse(GetSetting(Text.StringTable.GetString138()));
             }
             catch
             {
@@ -93,20 +86,18 @@ namespace AfasSyncClient
             }
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public void SetSyncIntervalSec(int value)
         {
-            A(Text.StringTable.GetString138(), value.ToString());
+            SetSetting(Text.StringTable.GetString138(), value.ToString());
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public string GetApplicationToken()
         {
             try
             {
                 // The stored token is encrypted. The setter encrypts on write and this getter
                 // decrypts on read, so the raw setting must never be written directly.
-                return global::A.SecretProtector.a(j(Text.StringTable.GetString126()));
+                return global::A.SecretProtector.a(GetSetting(Text.StringTable.GetString126()));
             }
             catch
             {
@@ -114,11 +105,10 @@ namespace AfasSyncClient
             }
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public void SetApplicationToken(string value)
         {
             string encrypted = global::A.SecretProtector.A(value, true);
-            A(Text.StringTable.GetString126(), encrypted);
+            SetSetting(Text.StringTable.GetString126(), encrypted);
         }
 
 
@@ -131,12 +121,11 @@ namespace AfasSyncClient
         private const string DefaultCustomEndpoint = "";
         private const string DefaultMarkerField = "";
 
-        [System.Runtime.CompilerServices.SpecialName]
         public string GetCustomEndpoint()
         {
             try
             {
-                return j(Text.StringTable.GetString128());
+                return GetSetting(Text.StringTable.GetString128());
             }
             catch
             {
@@ -144,21 +133,19 @@ namespace AfasSyncClient
             }
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public void SetCustomEndpoint(string value)
         {
-            A(Text.StringTable.GetString128(), value);
+            SetSetting(Text.StringTable.GetString128(), value);
         }
 
         private const string CardTypeKey = "Net2CardType";
         public const int DefaultCardType = 1;
 
-        [System.Runtime.CompilerServices.SpecialName]
-        public string GetConnectorId()
+        public string GetNet2MarkerField()
         {
             try
             {
-                return j(Text.StringTable.GetString129());
+                return GetSetting(Text.StringTable.GetString129());
             }
             catch
             {
@@ -166,18 +153,16 @@ namespace AfasSyncClient
             }
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
-        public void SetConnectorId(string value)
+        public void SetNet2MarkerField(string value)
         {
-            A(Text.StringTable.GetString129(),value);
+            SetSetting(Text.StringTable.GetString129(),value);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
-        public string GetMarkerField()
+        public string GetAfasKeyProperty()
         {
             try
             {
-                return j(Text.StringTable.GetString130());
+                return GetSetting(Text.StringTable.GetString130());
             }
             catch
             {
@@ -185,18 +170,16 @@ namespace AfasSyncClient
             }
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
-        public void SetMarkerField(string value)
+        public void SetAfasKeyProperty(string value)
         {
-            A(Text.StringTable.GetString130(), value);
+            SetSetting(Text.StringTable.GetString130(), value);
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public int GetCardType()
         {
             try
             {
-                return int.Parse(j(Text.StringTable.GetString131()));
+                return int.Parse(GetSetting(Text.StringTable.GetString131()));
             }
             catch
             {
@@ -204,21 +187,19 @@ namespace AfasSyncClient
             }
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public void SetCardType(int value)
         {
-            A(Text.StringTable.GetString131(), value.ToString());
+            SetSetting(Text.StringTable.GetString131(), value.ToString());
         }
 
         private const string AccessLevelIdKey = "AccessLevelId";
         private const int DefaultAccessLevelId = 0;
 
-        [System.Runtime.CompilerServices.SpecialName]
         public int GetAccessLevelId()
         {
             try
             {
-                return int.Parse(j(Text.StringTable.GetString132()));
+                return int.Parse(GetSetting(Text.StringTable.GetString132()));
             }
             catch
             {
@@ -226,21 +207,19 @@ namespace AfasSyncClient
             }
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public void SetAccessLevelId(int value)
         {
-            A(Text.StringTable.GetString132(), value.ToString());
+            SetSetting(Text.StringTable.GetString132(), value.ToString());
         }
 
         private const string AccessLevelIdOnceKey = "AccessLevelIdOnce";
         private const bool DefaultAccessLevelIdOnce = false;
 
-        [System.Runtime.CompilerServices.SpecialName]
-        public bool GetSyncAccessLevel()
+        public bool GetAccessLevelIdOnce()
         {
             try
             {
-                return bool.Parse(j(Text.StringTable.GetString133()));
+                return bool.Parse(GetSetting(Text.StringTable.GetString133()));
             }
             catch
             {
@@ -248,21 +227,19 @@ namespace AfasSyncClient
             }
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
-        public void SetSyncAccessLevel(bool value)
+        public void SetAccessLevelIdOnce(bool value)
         {
-            A(Text.StringTable.GetString133(), value.ToString());
+            SetSetting(Text.StringTable.GetString133(), value.ToString());
         }
 
         private const string DepartmentIdKey = "DepartmentId";
         private const int DefaultDepartmentId = 0;
 
-        [System.Runtime.CompilerServices.SpecialName]
         public int GetDepartmentId()
         {
             try
             {
-                return int.Parse(j(Text.StringTable.GetString134()));
+                return int.Parse(GetSetting(Text.StringTable.GetString134()));
             }
             catch
             {
@@ -270,21 +247,19 @@ namespace AfasSyncClient
             }
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public void SetDepartmentId(int value)
         {
-            A(Text.StringTable.GetString134(), value.ToString());
+            SetSetting(Text.StringTable.GetString134(), value.ToString());
         }
 
         private const string DepartmentIdOnceKey = "DepartmentIdOnce";
         private const bool DefaultDepartmentIdOnce = false;
 
-        [System.Runtime.CompilerServices.SpecialName]
-        public bool GetSyncDepartment()
+        public bool GetDepartmentIdOnce()
         {
             try
             {
-                return bool.Parse(j(Text.StringTable.GetString135()));
+                return bool.Parse(GetSetting(Text.StringTable.GetString135()));
             }
             catch
             {
@@ -292,21 +267,19 @@ namespace AfasSyncClient
             }
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
-        public void SetSyncDepartment(bool value)
+        public void SetDepartmentIdOnce(bool value)
         {
-            A(Text.StringTable.GetString135(), value.ToString());
+            SetSetting(Text.StringTable.GetString135(), value.ToString());
         }
 
         private const string AlarmUserKey = "AlarmUser";
         private const bool DefaultAlarmUser = false;
 
-        [System.Runtime.CompilerServices.SpecialName]
-        public bool GetSyncAlarmUserFlag()
+        public bool GetAlarmUser()
         {
             try
             {
-                return bool.Parse(j(Text.StringTable.GetString118()));
+                return bool.Parse(GetSetting(Text.StringTable.GetString118()));
             }
             catch
             {
@@ -314,21 +287,19 @@ namespace AfasSyncClient
             }
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
-        public void SetSyncAlarmUserFlag(bool value)
+        public void SetAlarmUser(bool value)
         {
-            A(Text.StringTable.GetString118(), value.ToString());
+            SetSetting(Text.StringTable.GetString118(), value.ToString());
         }
 
         private const string AlarmUserOnceKey = "AlarmUserOnce";
         private const bool DefaultAlarmUserOnce = false;
 
-        [System.Runtime.CompilerServices.SpecialName]
-        public bool GetSyncAlarmUser()
+        public bool GetAlarmUserOnce()
         {
             try
             {
-                return bool.Parse(j(Text.StringTable.GetString136()));
+                return bool.Parse(GetSetting(Text.StringTable.GetString136()));
             }
             catch
             {
@@ -336,21 +307,19 @@ namespace AfasSyncClient
             }
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
-        public void SetSyncAlarmUser(bool value)
+        public void SetAlarmUserOnce(bool value)
         {
-            A(Text.StringTable.GetString136(), value.ToString());
+            SetSetting(Text.StringTable.GetString136(), value.ToString());
         }
 
         private const string AntiPassbackUserKey = "AntiPassbackUser";
         private const bool DefaultAntiPassbackUser = true;
 
-        [System.Runtime.CompilerServices.SpecialName]
-        public bool GetExpectMifareCards()
+        public bool GetAntiPassbackUser()
         {
             try
             {
-                return bool.Parse(j(Text.StringTable.GetString119()));
+                return bool.Parse(GetSetting(Text.StringTable.GetString119()));
             }
             catch
             {
@@ -358,21 +327,19 @@ namespace AfasSyncClient
             }
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
-        public void SetExpectMifareCards(bool value)
+        public void SetAntiPassbackUser(bool value)
         {
-            A(Text.StringTable.GetString119(), value.ToString());
+            SetSetting(Text.StringTable.GetString119(), value.ToString());
         }
 
         private const string AntiPassbackUserOnceKey = "AntiPassbackUserOnce";
         private const bool DefaultAntiPassbackUserOnce = false;
 
-        [System.Runtime.CompilerServices.SpecialName]
-        public bool GetSyncAntiPassbackUser()
+        public bool GetAntiPassbackUserOnce()
         {
             try
             {
-                return bool.Parse(j(Text.StringTable.GetString137()));
+                return bool.Parse(GetSetting(Text.StringTable.GetString137()));
             }
             catch
             {
@@ -380,21 +347,19 @@ namespace AfasSyncClient
             }
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
-        public void SetSyncAntiPassbackUser(bool value)
+        public void SetAntiPassbackUserOnce(bool value)
         {
-            A(Text.StringTable.GetString137(), value.ToString());
+            SetSetting(Text.StringTable.GetString137(), value.ToString());
         }
 
         private const string InvalidateUsersWhenExpiredKey = "InvalidateUsersWhenExpired";
         private const bool DefaultInvalidateUsersWhenExpired = true;
 
-        [System.Runtime.CompilerServices.SpecialName]
-        public bool GetMoveToInvalidateUsers()
+        public bool GetInvalidateUsersWhenExpired()
         {
             try
             {
-                return bool.Parse(j(Text.StringTable.GetString139()));
+                return bool.Parse(GetSetting(Text.StringTable.GetString139()));
             }
             catch
             {
@@ -402,21 +367,19 @@ namespace AfasSyncClient
             }
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
-        public void SetMoveToInvalidateUsers(bool value)
+        public void SetInvalidateUsersWhenExpired(bool value)
         {
-            A(Text.StringTable.GetString139(), value.ToString());
+            SetSetting(Text.StringTable.GetString139(), value.ToString());
         }
 
         private const string MoveToInvalidateUsersKey = "MoveToInvalidateUsers";
         private const bool DefaultMoveToInvalidateUsers = true;
 
-        [System.Runtime.CompilerServices.SpecialName]
-        public bool GetSyncEnabled()
+        public bool GetMoveToInvalidateUsers()
         {
             try
             {
-                return bool.Parse(j(Text.StringTable.GetString140()));
+                return bool.Parse(GetSetting(Text.StringTable.GetString140()));
             }
             catch
             {
@@ -424,21 +387,19 @@ namespace AfasSyncClient
             }
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
-        public void SetSyncEnabled(bool value)
+        public void SetMoveToInvalidateUsers(bool value)
         {
-            A(Text.StringTable.GetString140(), value.ToString());
+            SetSetting(Text.StringTable.GetString140(), value.ToString());
         }
 
         private const string InvalidatedUsersDepartmentKey = "InvalidatedUsersDepartment";
         private const string DefaultInvalidatedUsersDepartment = "Obsolete Users";
 
-        [System.Runtime.CompilerServices.SpecialName]
-        public string GetDepartmentName()
+        public string GetInvalidatedUsersDepartment()
         {
             try
             {
-                return j(Text.StringTable.GetString141());
+                return GetSetting(Text.StringTable.GetString141());
             }
             catch
             {
@@ -446,23 +407,21 @@ namespace AfasSyncClient
             }
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
-        public void SetDepartmentName(string value)
+        public void SetInvalidatedUsersDepartment(string value)
         {
-            A(Text.StringTable.GetString141(), value.ToString());
+            SetSetting(Text.StringTable.GetString141(), value.ToString());
         }
 
         #endregion Global settings
 
-        #region CardTypeGuideToIds settings
+        #region Field mapping settings
 
         private const string AfasPropertyKeyFormat = "AFAS_prop_{0}";
         private const string Net2UserFieldKeyFormat = "net2_userfield_{0}";
 
-        [System.Runtime.CompilerServices.SpecialName]
         public List<string[]> GetFieldMappings()
         {
-            var cardtype_guide_to_ids = new List<string[]>();
+            var field_mappings = new List<string[]>();
             try
             {
                 int number = 0;
@@ -472,42 +431,41 @@ namespace AfasSyncClient
                 for (;;)
                 {
                     // Keep going until a missing setting ends the list
-                    string card_type_code = string.Format(Text.StringTable.GetString143(), number);
-                    string card_type_id = string.Format(Text.StringTable.GetString144(), number++);
-                    // The code and id are read in order. If the id is missing but the code exists,
-                    // the whole pair is dropped.
-                    cardtype_guide_to_ids.Add(new string[] {
-                        j(card_type_code),
-                        j(card_type_id) });
+                    string afas_property_name = string.Format(Text.StringTable.GetString143(), number);
+                    string net2_field_name = string.Format(Text.StringTable.GetString144(), number++);
+                    // The AFAS property and the Net2 field are read in order. If the field is missing
+                    // but the property exists, the whole pair is dropped.
+                    field_mappings.Add(new string[] {
+                        GetSetting(afas_property_name),
+                        GetSetting(net2_field_name) });
                 }
             }
             catch (B.MissingSettingException)
             {
                 // Ignore this exception
             }
-            return cardtype_guide_to_ids;
+            return field_mappings;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public void SetFieldMappings(List<string[]> value)
         {
             int number = 0;
             foreach (var new_pair in value)
             {
-                string code_name = string.Format(Text.StringTable.GetString143(), number);
-                string id_name = string.Format(Text.StringTable.GetString144(), number++);
-                A(code_name, new_pair[0]);
-                A(id_name, new_pair[1]);
+                string afas_property_name = string.Format(Text.StringTable.GetString143(), number);
+                string net2_field_name = string.Format(Text.StringTable.GetString144(), number++);
+                SetSetting(afas_property_name, new_pair[0]);
+                SetSetting(net2_field_name, new_pair[1]);
             }
             // Removes the pair at the next index after the ones written, so a previously longer
             // list is cut at that gap on the next read. Only this one index is removed. Entries
             // beyond it stay stored but can no longer be read.
-            string extra_code_name = string.Format(Text.StringTable.GetString143(), number);
-            string extra_id_name = string.Format(Text.StringTable.GetString144(), number++);
+            string extra_afas_property_name = string.Format(Text.StringTable.GetString143(), number);
+            string extra_net2_field_name = string.Format(Text.StringTable.GetString144(), number++);
             try
             {
-                K(extra_code_name);
-                K(extra_id_name);
+                RemoveSetting(extra_afas_property_name);
+                RemoveSetting(extra_net2_field_name);
             }
             catch (B.MissingSettingException)
             {
@@ -515,19 +473,18 @@ namespace AfasSyncClient
             }
         }
 
-        #endregion CardTypeGuideToIds settings
+        #endregion Field mapping settings
 
         #region Change user settings
 
         private const string ExpectMifareCardsKey = "ExpectMifareCards";
         private const bool DefaultExpectMifareCards = false;
 
-        [System.Runtime.CompilerServices.SpecialName]
-        public bool GetInvalidateUsersWhenExpired()
+        public bool GetExpectMifareCards()
         {
             try
             {
-                return bool.Parse(j(Text.StringTable.GetString145()));
+                return bool.Parse(GetSetting(Text.StringTable.GetString145()));
             }
             catch
             {
@@ -535,21 +492,19 @@ namespace AfasSyncClient
             }
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
-        public void SetInvalidateUsersWhenExpired(bool value)
+        public void SetExpectMifareCards(bool value)
         {
-            A(Text.StringTable.GetString145(), value.ToString());
+            SetSetting(Text.StringTable.GetString145(), value.ToString());
         }
 
         private const string ByteswapMifareCardsKey = "ByteswapMifareCards";
         private const bool DefaultByteswapMifareCards = false;
 
-        [System.Runtime.CompilerServices.SpecialName]
         public bool GetByteswapMifareCards()
         {
             try
             {
-                return bool.Parse(j(Text.StringTable.GetString146()));
+                return bool.Parse(GetSetting(Text.StringTable.GetString146()));
             }
             catch
             {
@@ -557,10 +512,9 @@ namespace AfasSyncClient
             }
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public void SetByteswapMifareCards(bool value)
         {
-            A(Text.StringTable.GetString146(), value.ToString());
+            SetSetting(Text.StringTable.GetString146(), value.ToString());
         }
 
         #endregion Change user settings

@@ -159,7 +159,7 @@ namespace Net2AFASSyncServerMgr
             m_evaluation.WriteSettings();
             bool evaluated = m_afas.IsValid() && m_sync.IsValid() && m_evaluation.IsValid();
             if (evaluated)
-                m_settings.c(true);
+                m_settings.SetEvaluated(true);
             m_logger.InfoFormat("Settings saved to {0}; evaluated: {1}", m_settings.GetPath(), evaluated);
         }
     }

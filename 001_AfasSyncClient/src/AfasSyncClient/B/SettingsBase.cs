@@ -53,7 +53,7 @@ namespace AfasSyncClient.B
         /// <summary>
         /// Returns a stored value; throws MissingSettingException when the key is not stored.
         /// </summary>
-        public string j(string key)
+        public string GetSetting(string key)
         {
             lock (m_values)
             {
@@ -67,7 +67,7 @@ namespace AfasSyncClient.B
         /// <summary>
         /// Stores a value and writes the file.
         /// </summary>
-        public void A(string key, string value)
+        public void SetSetting(string key, string value)
         {
             lock (m_values)
             {
@@ -80,7 +80,7 @@ namespace AfasSyncClient.B
         /// Removes a value and writes the file; throws MissingSettingException when the key is not
         /// stored.
         /// </summary>
-        public void K(string key)
+        public void RemoveSetting(string key)
         {
             lock (m_values)
             {
@@ -93,11 +93,11 @@ namespace AfasSyncClient.B
         /// <summary>
         /// True when the settings manager saved these settings with every page valid.
         /// </summary>
-        public bool R()
+        public bool IsEvaluated()
         {
             try
             {
-                return bool.Parse(j(EvaluatedKey));
+                return bool.Parse(GetSetting(EvaluatedKey));
             }
             catch
             {
@@ -106,22 +106,22 @@ namespace AfasSyncClient.B
         }
 
         /// <summary>
-        /// Sets or clears the evaluated flag read by R().
+        /// Sets or clears the evaluated flag read by IsEvaluated().
         /// </summary>
-        public void c(bool evaluated)
+        public void SetEvaluated(bool evaluated)
         {
-            A(EvaluatedKey, evaluated.ToString());
+            SetSetting(EvaluatedKey, evaluated.ToString());
         }
 
         /// <summary>
         /// True when the given bit of the DebugFlags setting is set: 1 logs the AFAS responses, 2
         /// the users read from AFAS and 4 the users read from Net2.
         /// </summary>
-        public bool a(int flag)
+        public bool IsDebugFlagSet(int flag)
         {
             try
             {
-                return (int.Parse(j(DebugFlagsKey)) & flag) != 0;
+                return (int.Parse(GetSetting(DebugFlagsKey)) & flag) != 0;
             }
             catch
             {
@@ -136,7 +136,7 @@ namespace AfasSyncClient.B
         {
             try
             {
-                return j(Net2DatabaseKey);
+                return GetSetting(Net2DatabaseKey);
             }
             catch (MissingSettingException)
             {

@@ -103,9 +103,9 @@ namespace Net2AFASSyncServerMgr.Controller
             }
             if (!IsValid())
             {
-                // Without a successful test fetch the flag set by c(false) is cleared even when
+                // Without a successful test fetch the flag set by SetEvaluated(false) is cleared even when
                 // the fields were saved.
-                m_settings.c(false);
+                m_settings.SetEvaluated(false);
             }
         }
 

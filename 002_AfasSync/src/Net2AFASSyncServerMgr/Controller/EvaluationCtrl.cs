@@ -167,7 +167,7 @@ namespace Net2AFASSyncServerMgr.Controller
             // Only clears the stored success flag; nothing is written when the page is valid.
             if (!IsValid())
             {
-                m_settings.c(false);
+                m_settings.SetEvaluated(false);
             }
         }
 

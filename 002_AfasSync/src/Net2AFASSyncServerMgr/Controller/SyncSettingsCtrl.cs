@@ -84,22 +84,22 @@ namespace Net2AFASSyncServerMgr.Controller
             // Init fills the panel from the stored settings; WriteSettings copies nothing back
             // until this has run.
             m_panel.LoadCardTypes(AfasSyncClient.B.SettingsCatalog.h(), m_settings.GetCardType());
-            m_panel.SelectNet2MarkerField(m_settings.GetConnectorId());
+            m_panel.SelectNet2MarkerField(m_settings.GetNet2MarkerField());
             m_panel.SetSyncInterval(m_settings.GetSyncIntervalSec());
-            m_panel.SelectAfasKey(m_settings.GetMarkerField());
-            m_panel.SetExpectMifare(m_settings.GetInvalidateUsersWhenExpired());
+            m_panel.SelectAfasKey(m_settings.GetAfasKeyProperty());
+            m_panel.SetExpectMifare(m_settings.GetExpectMifareCards());
             m_panel.SetByteswap(m_settings.GetByteswapMifareCards());
             m_panel.SelectDepartment(m_settings.GetDepartmentId());
-            m_panel.SetDepartmentOnce(m_settings.GetSyncDepartment());
+            m_panel.SetDepartmentOnce(m_settings.GetDepartmentIdOnce());
             m_panel.SelectAccessLevel(m_settings.GetAccessLevelId());
-            m_panel.SetAccessLevelOnce(m_settings.GetSyncAccessLevel());
-            m_panel.SetAlarmUser(m_settings.GetSyncAlarmUserFlag());
-            m_panel.SetAlarmUserOnce(m_settings.GetSyncAlarmUser());
-            m_panel.SetAntiPassbackUser(m_settings.GetExpectMifareCards());
-            m_panel.SetAntiPassbackUserOnce(m_settings.GetSyncAntiPassbackUser());
-            m_panel.SetInvalidateWhenExpired(m_settings.GetMoveToInvalidateUsers());
-            m_panel.SetMoveMethod(m_settings.GetSyncEnabled());
-            m_panel.SetInvalidatedDepartment(m_settings.GetDepartmentName());
+            m_panel.SetAccessLevelOnce(m_settings.GetAccessLevelIdOnce());
+            m_panel.SetAlarmUser(m_settings.GetAlarmUser());
+            m_panel.SetAlarmUserOnce(m_settings.GetAlarmUserOnce());
+            m_panel.SetAntiPassbackUser(m_settings.GetAntiPassbackUser());
+            m_panel.SetAntiPassbackUserOnce(m_settings.GetAntiPassbackUserOnce());
+            m_panel.SetInvalidateWhenExpired(m_settings.GetInvalidateUsersWhenExpired());
+            m_panel.SetMoveMethod(m_settings.GetMoveToInvalidateUsers());
+            m_panel.SetInvalidatedDepartment(m_settings.GetInvalidatedUsersDepartment());
             m_initialized = true;
         }
 
@@ -145,22 +145,22 @@ namespace Net2AFASSyncServerMgr.Controller
             // Every option saved in WriteSettings must also be compared here, or edits to it are
             // not seen as a change.
             var result = m_settings.GetSyncIntervalSec() != m_panel.GetSyncInterval()
-                || m_settings.GetConnectorId() != m_panel.GetNet2MarkerField()
-                || m_settings.GetMarkerField() != m_panel.GetAfasKey()
-                || m_settings.GetInvalidateUsersWhenExpired() != m_panel.GetExpectMifare()
+                || m_settings.GetNet2MarkerField() != m_panel.GetNet2MarkerField()
+                || m_settings.GetAfasKeyProperty() != m_panel.GetAfasKey()
+                || m_settings.GetExpectMifareCards() != m_panel.GetExpectMifare()
                 || m_settings.GetCardType() != m_panel.GetCardType()
                 || m_settings.GetByteswapMifareCards() != m_panel.GetByteswap()
                 || m_settings.GetDepartmentId() != m_panel.GetDepartmentId()
-                || m_settings.GetSyncDepartment() != m_panel.GetDepartmentOnce()
+                || m_settings.GetDepartmentIdOnce() != m_panel.GetDepartmentOnce()
                 || m_settings.GetAccessLevelId() != m_panel.GetAccessLevelId()
-                || m_settings.GetSyncAccessLevel() != m_panel.GetAccessLevelOnce()
-                || m_settings.GetSyncAlarmUserFlag() != m_panel.GetAlarmUser()
-                || m_settings.GetSyncAlarmUser() != m_panel.GetAlarmUserOnce()
-                || m_settings.GetExpectMifareCards() != m_panel.GetAntiPassbackUser()
-                || m_settings.GetSyncAntiPassbackUser() != m_panel.GetAntiPassbackUserOnce()
-                || m_settings.GetMoveToInvalidateUsers() != m_panel.GetInvalidateWhenExpired()
-                || m_settings.GetSyncEnabled() != m_panel.GetMoveMethod()
-                || m_settings.GetDepartmentName() != m_panel.GetInvalidatedDepartment()
+                || m_settings.GetAccessLevelIdOnce() != m_panel.GetAccessLevelOnce()
+                || m_settings.GetAlarmUser() != m_panel.GetAlarmUser()
+                || m_settings.GetAlarmUserOnce() != m_panel.GetAlarmUserOnce()
+                || m_settings.GetAntiPassbackUser() != m_panel.GetAntiPassbackUser()
+                || m_settings.GetAntiPassbackUserOnce() != m_panel.GetAntiPassbackUserOnce()
+                || m_settings.GetInvalidateUsersWhenExpired() != m_panel.GetInvalidateWhenExpired()
+                || m_settings.GetMoveToInvalidateUsers() != m_panel.GetMoveMethod()
+                || m_settings.GetInvalidatedUsersDepartment() != m_panel.GetInvalidatedDepartment()
                 ;
             m_logger.DebugFormat("IsChanged() -> {0}", result);
             return result;
@@ -175,30 +175,30 @@ namespace Net2AFASSyncServerMgr.Controller
             // stored settings with defaults.
             if (m_initialized)
             {
-                m_settings.SetConnectorId(m_panel.GetNet2MarkerField());
+                m_settings.SetNet2MarkerField(m_panel.GetNet2MarkerField());
                 m_settings.SetSyncIntervalSec(m_panel.GetSyncInterval());
-                m_settings.SetMarkerField(m_panel.GetAfasKey());
-                m_settings.SetInvalidateUsersWhenExpired(m_panel.GetExpectMifare());
+                m_settings.SetAfasKeyProperty(m_panel.GetAfasKey());
+                m_settings.SetExpectMifareCards(m_panel.GetExpectMifare());
                 m_settings.SetCardType(m_panel.GetCardType());
                 m_settings.SetByteswapMifareCards(m_panel.GetByteswap());
                 m_settings.SetDepartmentId(m_panel.GetDepartmentId());
-                m_settings.SetSyncDepartment(m_panel.GetDepartmentOnce());
+                m_settings.SetDepartmentIdOnce(m_panel.GetDepartmentOnce());
                 m_settings.SetAccessLevelId(m_panel.GetAccessLevelId());
-                m_settings.SetSyncAccessLevel(m_panel.GetAccessLevelOnce());
-                m_settings.SetSyncAlarmUserFlag(m_panel.GetAlarmUser());
-                m_settings.SetSyncAlarmUser(m_panel.GetAlarmUserOnce());
-                m_settings.SetExpectMifareCards(m_panel.GetAntiPassbackUser());
-                m_settings.SetSyncAntiPassbackUser(m_panel.GetAntiPassbackUserOnce());
-                m_settings.SetMoveToInvalidateUsers(m_panel.GetInvalidateWhenExpired());
-                m_settings.SetSyncEnabled(m_panel.GetMoveMethod());
-                m_settings.SetDepartmentName(m_panel.GetInvalidatedDepartment());
+                m_settings.SetAccessLevelIdOnce(m_panel.GetAccessLevelOnce());
+                m_settings.SetAlarmUser(m_panel.GetAlarmUser());
+                m_settings.SetAlarmUserOnce(m_panel.GetAlarmUserOnce());
+                m_settings.SetAntiPassbackUser(m_panel.GetAntiPassbackUser());
+                m_settings.SetAntiPassbackUserOnce(m_panel.GetAntiPassbackUserOnce());
+                m_settings.SetInvalidateUsersWhenExpired(m_panel.GetInvalidateWhenExpired());
+                m_settings.SetMoveToInvalidateUsers(m_panel.GetMoveMethod());
+                m_settings.SetInvalidatedUsersDepartment(m_panel.GetInvalidatedDepartment());
             }
 
             // The stored success flag is cleared when the page is invalid, even after the values
             // were saved.
             if (!IsValid())
             {
-                m_settings.c(false);
+                m_settings.SetEvaluated(false);
             }
         }
 
