@@ -16,7 +16,7 @@ namespace A
         /// Returns the protected form of the text as Base64; forCurrentUser protects it for the
         /// current user only (the user both programs run as), else for every user of this machine.
         /// </summary>
-        public static string A(string text, bool forCurrentUser)
+        public static string Protect(string text, bool forCurrentUser)
         {
             byte[] data = ProtectedData.Protect(Encoding.UTF8.GetBytes(text ?? ""), s_entropy,
                 forCurrentUser ? DataProtectionScope.CurrentUser : DataProtectionScope.LocalMachine);
@@ -24,9 +24,9 @@ namespace A
         }
 
         /// <summary>
-        /// Returns the text that A(text, true) protected; throws when it can't be read.
+        /// Returns the text that Protect(text, true) protected; throws when it can't be read.
         /// </summary>
-        public static string a(string protectedText)
+        public static string Unprotect(string protectedText)
         {
             byte[] data = ProtectedData.Unprotect(Convert.FromBase64String(protectedText), s_entropy,
                 DataProtectionScope.CurrentUser);

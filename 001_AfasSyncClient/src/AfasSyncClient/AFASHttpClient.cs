@@ -15,11 +15,11 @@ namespace AfasSyncClient
     /// </summary>
     public class AfasUserClient : IDisposable
     {
-        private static readonly log4net.ILog klg = log4net.LogManager.GetLogger("AT.AFASHttpClient");
-        private HttpClient klh;
-        private List<string> kli;
+        private static readonly log4net.ILog s_log = log4net.LogManager.GetLogger("AT.AFASHttpClient");
+        private HttpClient m_http;
+        private List<string> m_urls;
 
-        public AfasUserClient(string environment, List<string> connectors, string token, string filters = null)
+        public AfasUserClient(string environment, List<string> connectors, string token, string customEndpoint = null)
         {
             if (string.IsNullOrWhiteSpace(environment))
                 throw new AfasClientException("Environment is empty or done exist: " + environment + Text.StringTable.GetString154());
@@ -31,21 +31,21 @@ namespace AfasSyncClient
             // The header value is "AfasToken " plus the Base64 of the token's UTF-8 bytes, not the
             // raw token.
             string credentials = System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(token));
-            klh = new HttpClient();
-            klh.DefaultRequestHeaders.Add("Authorization", "AfasToken " + credentials);
+            m_http = new HttpClient();
+            m_http.DefaultRequestHeaders.Add("Authorization", "AfasToken " + credentials);
 
-            kli = new List<string>();
-            if (string.IsNullOrWhiteSpace(filters))
+            m_urls = new List<string>();
+            if (string.IsNullOrWhiteSpace(customEndpoint))
             {
                 foreach (string connector in connectors)
                 {
                     // Every connector is fetched in one request with skip=0 and take=100000, so a
                     // connector returns at most 100000 rows.
                     string url = "https://" + environment + ".afasonlineconnector.nl/profitrestservices/connectors/" + connector + "?skip=0&take=100000";
-                    if (!kli.Contains(url))
+                    if (!m_urls.Contains(url))
                     {
-                        klg.DebugFormat("Adding AFAS connector HTTP GET call: {0}", url);
-                        kli.Add(url);
+                        s_log.DebugFormat("Adding AFAS connector HTTP GET call: {0}", url);
+                        m_urls.Add(url);
                     }
                 }
             }
@@ -56,16 +56,16 @@ namespace AfasSyncClient
                     // The template takes {ENV} and {CONNECTOR} placeholders. If it lacks
                     // {CONNECTOR}, every connector gives the same address, and the duplicate check
                     // below keeps just one.
-                    string url = filters.Replace("{ENV}", environment).Replace("{CONNECTOR}", connector);
-                    if (!kli.Contains(url))
+                    string url = customEndpoint.Replace("{ENV}", environment).Replace("{CONNECTOR}", connector);
+                    if (!m_urls.Contains(url))
                     {
-                        klg.DebugFormat("Adding AFAS connector HTTP GET call: {0}", url);
-                        kli.Add(url);
+                        s_log.DebugFormat("Adding AFAS connector HTTP GET call: {0}", url);
+                        m_urls.Add(url);
                     }
                 }
             }
 
-            if (kli.Count <= 0)
+            if (m_urls.Count <= 0)
                 throw new AfasClientException("No AFAS connector HTTP GET calls were build, check connector names");
         }
 
@@ -74,7 +74,7 @@ namespace AfasSyncClient
             ParseResult result = new ParseResult();
             // Connectors are fetched one after another in list order. An exception from any of
             // them ends the whole fetch, and rows already read are not returned.
-            foreach (string url in kli)
+            foreach (string url in m_urls)
             {
                 ParseResult parseResult = Parse(url, verboseOutput);
                 result.Merge(parseResult);
@@ -85,21 +85,21 @@ namespace AfasSyncClient
         public void Dispose()
         {
             // Safe to call more than once; the field is cleared after the first dispose.
-            if (klh != null)
+            if (m_http != null)
             {
-                klh.Dispose();
-                klh = null;
+                m_http.Dispose();
+                m_http = null;
             }
         }
 
         private ParseResult Parse(string url, bool verboseOutput)
         {
-            klg.DebugFormat("Parsing AFAS connector HTTP GET call: {0}", url);
+            s_log.DebugFormat("Parsing AFAS connector HTTP GET call: {0}", url);
 
             HttpResponseMessage response = null;
             try
             {
-                response = klh.GetAsync(url).Result;
+                response = m_http.GetAsync(url).Result;
             }
             catch (Exception e)
             {
@@ -120,7 +120,7 @@ namespace AfasSyncClient
                 string data = response.Content.ReadAsStringAsync().Result;
 
                 if (verboseOutput)
-                    klg.DebugFormat("Response from AFAS webservice:\n{0}", data);
+                    s_log.DebugFormat("Response from AFAS webservice:\n{0}", data);
 
                 return Parse(data);
             }

@@ -17,7 +17,7 @@ namespace AfasSyncClient {
 	public class AfasSyncJob {
 		private static readonly ILog logger = LogManager.GetLogger(typeof(AfasSyncJob));
 		public const string AfasSyncSource = "AFAS_SYNC";
-		private Net2Connector _CustomFieldLinkedTrait;
+		private Net2Connector _Net2;
 		private string _CustomFieldLinkedTraitName;
 		private int _CustomFieldIx;
 		private string _KeyTrait;
@@ -26,58 +26,58 @@ namespace AfasSyncClient {
 		/// Throws if the linked custom field name is not in the known list, so a bad setting fails
 		/// at construction rather than mid-sync.
 		/// </summary>
-		public AfasSyncJob(Net2Connector config, string CustomFieldLinkedTrait, string KeyTrait, CardType typeOfCard) {
-			_CustomFieldLinkedTrait = config;
+		public AfasSyncJob(Net2Connector net2, string CustomFieldLinkedTrait, string KeyTrait, CardType typeOfCard) {
+			_Net2 = net2;
 			_CustomFieldLinkedTraitName = CustomFieldLinkedTrait;
 			_TypeOfCard = typeOfCard;
-			_CustomFieldIx = Array.IndexOf(SettingsCatalog.y(), _CustomFieldLinkedTraitName);
+			_CustomFieldIx = Array.IndexOf(SettingsCatalog.GetCustomFieldNames(), _CustomFieldLinkedTraitName);
 			if (_CustomFieldIx < 0) throw new Exception(StringTable.GetString3() + _CustomFieldLinkedTraitName);
 			_KeyTrait = KeyTrait;
 			// Valideert of een trait bestaat
 			getKeyValueOfTrait(new MyNet2UserInfo());
 		}
-		public bool IsServiceAvailable() {
-			return _CustomFieldLinkedTrait.af();
+		public bool AllowsDuplicatePins() {
+			return _Net2.af();
 		}
 		/// <summary>
-		/// Same as LoadTokenIds but skips tokens whose owner equals exceptionCode; tokens are
-		/// lowercased so keys compare case-insensitively.
+		/// Same as LoadAccessLevelIds, for the departments, but skips the one whose id is
+		/// exceptDepartmentId; names are lowercased so keys compare case-insensitively.
 		/// </summary>
-		public Dictionary<string, int> LoadTokenIdsExcept(int exceptionCode) {
-			Dictionary<string, int> tokenMap = new Dictionary<string, int>();
-			DataSet ds = _CustomFieldLinkedTrait.Y();
-			if (!DataRowReader.A(ds, true)) { // Verloren connectie geeft geen Dataset (null)
-				throw new SyncDataException(StringTable.GetString4() + _CustomFieldLinkedTrait.m());
+		public Dictionary<string, int> LoadDepartmentIdsExcept(int exceptDepartmentId) {
+			Dictionary<string, int> nameToId = new Dictionary<string, int>();
+			DataSet ds = _Net2.Y();
+			if (!DataRowReader.HasData(ds, true)) { // Verloren connectie geeft geen Dataset (null)
+				throw new SyncDataException(StringTable.GetString4() + _Net2.m());
 			}
 			foreach (DataRow row in ds.Tables[0].Rows) {
-				string Token = DataRowReader.A(row, StringTable.GetString5(), StringTable.GetString6()).ToLower();
-				int Owner = DataRowReader.A(row, StringTable.GetString7(), -1);
-				// A row without an owner or token aborts the whole load instead of being skipped.
-				if ((Owner < 0) || string.IsNullOrWhiteSpace(Token)) {
+				string Name = DataRowReader.GetString(row, StringTable.GetString5(), StringTable.GetString6()).ToLower();
+				int Id = DataRowReader.GetInt(row, StringTable.GetString7(), -1);
+				// A row without an id or name aborts the whole load instead of being skipped.
+				if ((Id < 0) || string.IsNullOrWhiteSpace(Name)) {
 					throw new Exception(StringTable.GetString8());
 				}
-				// Dictionary.Add throws on a duplicate token, so two rows with the same lowercased
-				// token abort the load.
-				if (Owner != exceptionCode) tokenMap.Add(Token, Owner);
+				// Dictionary.Add throws on a duplicate name, so two rows with the same lowercased
+				// name abort the load.
+				if (Id != exceptDepartmentId) nameToId.Add(Name, Id);
 			}
-			return tokenMap;
+			return nameToId;
 		}
-		public Dictionary<string, int> LoadTokenIds() {
-			Dictionary<string, int> tokenMap = new Dictionary<string, int>();
-			DataSet ds = _CustomFieldLinkedTrait.v();
-			if (!DataRowReader.A(ds, true)) {
-				throw new SyncDataException(StringTable.GetString9() + _CustomFieldLinkedTrait.m());
+		public Dictionary<string, int> LoadAccessLevelIds() {
+			Dictionary<string, int> nameToId = new Dictionary<string, int>();
+			DataSet ds = _Net2.v();
+			if (!DataRowReader.HasData(ds, true)) {
+				throw new SyncDataException(StringTable.GetString9() + _Net2.m());
 			}
 			foreach (DataRow row in ds.Tables[0].Rows) {
-				string Token = DataRowReader.A(row, StringTable.GetString5(), StringTable.GetString6()).ToLower();
-				int Owner = DataRowReader.A(row, StringTable.GetString10(), -1);
-				if ((Owner < 0) || string.IsNullOrWhiteSpace(Token)) {
+				string Name = DataRowReader.GetString(row, StringTable.GetString5(), StringTable.GetString6()).ToLower();
+				int Id = DataRowReader.GetInt(row, StringTable.GetString10(), -1);
+				if ((Id < 0) || string.IsNullOrWhiteSpace(Name)) {
 					throw new Exception(StringTable.GetString11());
 				}
-				// Duplicate tokens after lowercasing throw here.
-				tokenMap.Add(Token, Owner);
+				// Duplicate names after lowercasing throw here.
+				nameToId.Add(Name, Id);
 			}
-			return tokenMap;
+			return nameToId;
 		}
 		/// <summary>
 		/// Builds one entry per key value; a user may appear on several rows, one per token, and
@@ -87,54 +87,54 @@ namespace AfasSyncClient {
 			Dictionary<string, MyNet2UserInfo> map4UserPart = new Dictionary<string, MyNet2UserInfo>();
 			string sql = StringTable.GetString12() + string.Format(StringTable.GetString13(), _CustomFieldLinkedTraitName, StringTable.GetString14()) + StringTable.GetString15();
 			// Vermijd Distinct zodat we per user ook 2 card types kunnen teruggeven.
-			DataSet ds = _CustomFieldLinkedTrait.b<QueryGetUsers>(sql);
-			if ((null == ds) || (1 > ds.Tables.Count)) throw new SyncDataException(StringTable.GetString16() + _CustomFieldLinkedTrait.m());
+			DataSet ds = _Net2.b<QueryGetUsers>(sql);
+			if ((null == ds) || (1 > ds.Tables.Count)) throw new SyncDataException(StringTable.GetString16() + _Net2.m());
 			foreach (DataRow row in ds.Tables[0].Rows) {
 				// Column order must match the query exactly; colIx advances once per read, so
 				// inserting a field shifts every later column.
 				int colIx = 0;
 				MyNet2UserInfo mru = new MyNet2UserInfo() {
-					UserId = DataRowReader.A(row, colIx++, 0),
-					FirstName = DataRowReader.a(row, colIx++),
-					Surname = DataRowReader.a(row, colIx++),
-					MiddleName = DataRowReader.a(row, colIx++),
-					DepartmentId = DataRowReader.A(row, colIx++, 0),
-					AccessLevelId = DataRowReader.A(row, colIx++, 0),
-					AlarmUser = DataRowReader.a(row, colIx++, false),
-					AntiPassbackUser = DataRowReader.a(row, colIx++, true),
-					Active = DataRowReader.a(row, colIx++, true),
-					ActivationDate = DataRowReader.A(row, colIx++, SettingsCatalog.g(), false),
-					ExpiryDate = DataRowReader.A(row, colIx++, SettingsCatalog.G(), false),
-					PinCode = DataRowReader.a(row, colIx++),
-					Telephone = DataRowReader.a(row, colIx++),
-					Extension = DataRowReader.a(row, colIx++),
-					Fax = DataRowReader.a(row, colIx++),
-					Field1_100 = DataRowReader.a(row, colIx++),
-					Field2_100 = DataRowReader.a(row, colIx++),
-					Field3_50 = DataRowReader.a(row, colIx++),
-					Field4_50 = DataRowReader.a(row, colIx++),
-					Field5_50 = DataRowReader.a(row, colIx++),
-					Field6_50 = DataRowReader.a(row, colIx++),
-					Field7_50 = DataRowReader.a(row, colIx++),
-					Field8_50 = DataRowReader.a(row, colIx++),
-					Field9_50 = DataRowReader.a(row, colIx++),
-					Field10_50 = DataRowReader.a(row, colIx++),
-					Field11_50 = DataRowReader.a(row, colIx++),
-					Field12_50 = DataRowReader.a(row, colIx++),
-					Field13_Memo = DataRowReader.a(row, colIx++),
-					Field14_50 = DataRowReader.a(row, colIx++)
+					UserId = DataRowReader.GetInt(row, colIx++, 0),
+					FirstName = DataRowReader.GetString(row, colIx++),
+					Surname = DataRowReader.GetString(row, colIx++),
+					MiddleName = DataRowReader.GetString(row, colIx++),
+					DepartmentId = DataRowReader.GetInt(row, colIx++, 0),
+					AccessLevelId = DataRowReader.GetInt(row, colIx++, 0),
+					AlarmUser = DataRowReader.GetBool(row, colIx++, false),
+					AntiPassbackUser = DataRowReader.GetBool(row, colIx++, true),
+					Active = DataRowReader.GetBool(row, colIx++, true),
+					ActivationDate = DataRowReader.GetDate(row, colIx++, SettingsCatalog.GetDefaultActivationDate(), false),
+					ExpiryDate = DataRowReader.GetDate(row, colIx++, SettingsCatalog.GetDefaultExpiryDate(), false),
+					PinCode = DataRowReader.GetString(row, colIx++),
+					Telephone = DataRowReader.GetString(row, colIx++),
+					Extension = DataRowReader.GetString(row, colIx++),
+					Fax = DataRowReader.GetString(row, colIx++),
+					Field1_100 = DataRowReader.GetString(row, colIx++),
+					Field2_100 = DataRowReader.GetString(row, colIx++),
+					Field3_50 = DataRowReader.GetString(row, colIx++),
+					Field4_50 = DataRowReader.GetString(row, colIx++),
+					Field5_50 = DataRowReader.GetString(row, colIx++),
+					Field6_50 = DataRowReader.GetString(row, colIx++),
+					Field7_50 = DataRowReader.GetString(row, colIx++),
+					Field8_50 = DataRowReader.GetString(row, colIx++),
+					Field9_50 = DataRowReader.GetString(row, colIx++),
+					Field10_50 = DataRowReader.GetString(row, colIx++),
+					Field11_50 = DataRowReader.GetString(row, colIx++),
+					Field12_50 = DataRowReader.GetString(row, colIx++),
+					Field13_Memo = DataRowReader.GetString(row, colIx++),
+					Field14_50 = DataRowReader.GetString(row, colIx++)
 				};
 				// Dictionary keys are the chosen trait value; a null trait value would make Add
 				// throw.
 				string keyValue = getKeyValueOfTrait(mru);
 				mru.KeyValue = keyValue;
 				// The owner column doubles as the card number for non-plate tokens.
-				int Owner = DataRowReader.A(row, colIx++, -1);
+				int Owner = DataRowReader.GetInt(row, colIx++, -1);
 				TokenInfo ti = new TokenInfo() {
-					IsBlocked = DataRowReader.a(row, colIx++, false),
-					TokenType = (CardType)(DataRowReader.A(row, colIx++, (int)_TypeOfCard)),
+					IsBlocked = DataRowReader.GetBool(row, colIx++, false),
+					TokenType = (CardType)(DataRowReader.GetInt(row, colIx++, (int)_TypeOfCard)),
 				};
-				string plate = DataRowReader.A(row, colIx++, (string)null);
+				string plate = DataRowReader.GetString(row, colIx++, null);
 				if (ti.TokenType == CardType.PLATE) {
 					ti.Token = plate;
 				} else {
@@ -170,10 +170,10 @@ namespace AfasSyncClient {
 			foreach (var key in usersToAdd) {
 				MyNet2UserInfo mru = map4UserPart[key];
 				string displaystring = mru.GetKeyedUserName(true);
-				if (_CustomFieldLinkedTrait.n(mru.UserId)) {
+				if (_Net2.n(mru.UserId)) {
 					logger.DebugFormat(StringTable.GetString17(), displaystring);
 				} else {
-					string msg = string.Format(StringTable.GetString18(), displaystring, _CustomFieldLinkedTrait.m());
+					string msg = string.Format(StringTable.GetString18(), displaystring, _Net2.m());
 					logger.ErrorFormat(msg);
 					si.AddNet2Issue(msg);
 				}
@@ -191,7 +191,7 @@ namespace AfasSyncClient {
 				// Any exception is logged with its cause and leaves NewUserId at -1, so a throw is
 				// then reported the same way as a refused create.
 				try {
-					NewUserId = _CustomFieldLinkedTrait.a(
+					NewUserId = _Net2.a(
 						mru.AccessLevelId,
 						mru.DepartmentId,
 						mru.AntiPassbackUser,
@@ -217,7 +217,7 @@ namespace AfasSyncClient {
 					AddNewTokensToUsers(NewUserId, displaystring, mru.Tokens, si);
 				} else {
 					string displaystring = mru.GetKeyedUserName(false);
-					string msg = string.Format(StringTable.GetString20(), displaystring, _CustomFieldLinkedTrait.m());
+					string msg = string.Format(StringTable.GetString20(), displaystring, _Net2.m());
 					logger.Error(msg);
 					si.AddNet2Issue(msg);
 				}
@@ -236,8 +236,8 @@ namespace AfasSyncClient {
 				if ((crt == MyNet2UserInfo.CompareResultType.USR_ATTR) || (crt == MyNet2UserInfo.CompareResultType.USR_ATTR_AND_TOKENS)) {
 					string[] cf = mru.GetCustomFieldValuesNoZero();
 					cf[_CustomFieldIx] = StringTable.GetString14();
-					if (!_CustomFieldLinkedTrait.a(mru.UserId, mru.AccessLevelId, mru.DepartmentId, mru.AntiPassbackUser, mru.AlarmUser, mru.FirstName, mru.MiddleName, mru.Surname, mru.Telephone, mru.Extension, mru.PinCode, mru.ActivationDate.Value, mru.Active, mru.Fax, mru.ExpiryDate.Value, cf)) {
-						string msg = string.Format(StringTable.GetString21(), displaystring, _CustomFieldLinkedTrait.m());
+					if (!_Net2.a(mru.UserId, mru.AccessLevelId, mru.DepartmentId, mru.AntiPassbackUser, mru.AlarmUser, mru.FirstName, mru.MiddleName, mru.Surname, mru.Telephone, mru.Extension, mru.PinCode, mru.ActivationDate.Value, mru.Active, mru.Fax, mru.ExpiryDate.Value, cf)) {
+						string msg = string.Format(StringTable.GetString21(), displaystring, _Net2.m());
 						logger.Error(msg);
 						si.AddNet2Issue(msg);
 						noError = false;
@@ -260,10 +260,10 @@ namespace AfasSyncClient {
 						// A token present on the access side but not in the source is removed
 						// there.
 						if (!hit) {
-							if (_CustomFieldLinkedTrait.h(ti4Net2.Token)) {
+							if (_Net2.h(ti4Net2.Token)) {
 								logger.DebugFormat(StringTable.GetString22(), ti4Net2.Token, ti4Net2.TokenType, displaystring);
 							} else {
-								string msg = string.Format(StringTable.GetString23(), ti4Net2.Token, ti4Net2.TokenType, displaystring, _CustomFieldLinkedTrait.m());
+								string msg = string.Format(StringTable.GetString23(), ti4Net2.Token, ti4Net2.TokenType, displaystring, _Net2.m());
 								logger.Error(msg);
 								si.AddNet2Issue(msg);
 								noError = false;
@@ -297,10 +297,10 @@ namespace AfasSyncClient {
 			if (tokens != null) {
                 foreach (var token  in tokens)
                 {
-					if (_CustomFieldLinkedTrait.A(token.Token, (int)token.TokenType, net2Id)) {
+					if (_Net2.A(token.Token, (int)token.TokenType, net2Id)) {
 						logger.DebugFormat(StringTable.GetString28(), token.Token, token.TokenType, username);
 					} else {
-						string msg = string.Format(StringTable.GetString29(), token.Token, token.TokenType, username, _CustomFieldLinkedTrait.m());
+						string msg = string.Format(StringTable.GetString29(), token.Token, token.TokenType, username, _Net2.m());
 						logger.Error(msg);
 						si.AddNet2Issue(msg);
 						noError = false;
@@ -371,7 +371,7 @@ namespace AfasSyncClient {
 		/// </summary>
 		private List<TokenInfo> GetNet2Tokens(int UserID) {
 			List<TokenInfo> tokensInNet2 = new List<TokenInfo>();
-			DataSet dsNet2Tokens = _CustomFieldLinkedTrait.V(UserID);
+			DataSet dsNet2Tokens = _Net2.V(UserID);
 			if ((dsNet2Tokens == null) || (dsNet2Tokens.Tables == null) || (dsNet2Tokens.Tables.Count < 1)) {
 				throw new SyncDataException(StringTable.GetString51() + UserID.ToString());
 			}

@@ -59,14 +59,14 @@ namespace AfasSyncClient
 
             if (!m_settings.IsEvaluated())
             {
-                global::a.AlertSender.A(Text.StringTable.GetString56(), new a.AlertBuilder().a(Text.StringTable.GetString57()));
+                global::a.AlertSender.Send(Text.StringTable.GetString56(), new a.AlertBuilder().AddLine(Text.StringTable.GetString57()));
                 throw new Exception(Text.StringTable.GetString58());
             }
             m_issue_tracker = new B.SyncIssueTracker();
 
             if (!m_net2XS.F())
             {
-                global::a.AlertSender.A(Text.StringTable.GetString56(), new a.AlertBuilder().a(Text.StringTable.GetString59()));
+                global::a.AlertSender.Send(Text.StringTable.GetString56(), new a.AlertBuilder().AddLine(Text.StringTable.GetString59()));
                 throw new Exception(Text.StringTable.GetString60());
             }
 
@@ -75,13 +75,13 @@ namespace AfasSyncClient
             s_log.Info(Text.StringTable.GetString61());
             s_log.InfoFormat(Text.StringTable.GetString62(), m_settings.GetEnvironmentId());
             s_log.InfoFormat(Text.StringTable.GetString63(), string.Join(Text.StringTable.GetString64(), m_settings.GetConnectorIds()));
-            s_log.InfoFormat(Text.StringTable.GetString65(), global::A.SecretProtector.A(m_settings.GetApplicationToken(), true));
+            s_log.InfoFormat(Text.StringTable.GetString65(), global::A.SecretProtector.Protect(m_settings.GetApplicationToken(), true));
             s_log.InfoFormat(Text.StringTable.GetString66(), m_settings.GetSyncIntervalSec());
             s_log.InfoFormat(Text.StringTable.GetString67(), m_settings.GetNet2MarkerField());
             s_log.InfoFormat(Text.StringTable.GetString68(), m_settings.GetAfasKeyProperty());
             s_log.InfoFormat(Text.StringTable.GetString69(), m_settings.GetExpectMifareCards());
             s_log.InfoFormat(Text.StringTable.GetString70(), m_settings.GetByteswapMifareCards());
-            s_log.InfoFormat(Text.StringTable.GetString71(), B.SettingsCatalog.h()[m_card_type]);
+            s_log.InfoFormat(Text.StringTable.GetString71(), B.SettingsCatalog.GetCardTypeNames()[m_card_type]);
             s_log.InfoFormat(Text.StringTable.GetString72(), m_settings.GetDepartmentId());
             s_log.InfoFormat(Text.StringTable.GetString73(), m_settings.GetDepartmentIdOnce());
             s_log.InfoFormat(Text.StringTable.GetString74(), m_settings.GetAccessLevelId());
@@ -94,29 +94,29 @@ namespace AfasSyncClient
             s_log.InfoFormat(Text.StringTable.GetString81(), m_settings.GetMoveToInvalidateUsers());
             s_log.InfoFormat(Text.StringTable.GetString82(), m_settings.GetInvalidatedUsersDepartment());
 
-            string my_department_code = m_settings.GetAfasKeyProperty();
-            string department_external_name = null;
+            string afas_key_property = m_settings.GetAfasKeyProperty();
+            string key_field_in_net2 = null;
             s_log.Info(Text.StringTable.GetString83());
             var map = new Dictionary<string, string>();
             foreach (var new_pair in m_settings.GetFieldMappings())
             {
-                bool is_department_code = false;
-                if (new_pair[0].Equals(my_department_code))
+                bool is_key_property = false;
+                if (new_pair[0].Equals(afas_key_property))
                 {
-                    department_external_name = new_pair[1];
-                    is_department_code = true;
+                    key_field_in_net2 = new_pair[1];
+                    is_key_property = true;
                 }
                 s_log.InfoFormat(
                     Text.StringTable.GetString84(),
                     new_pair[0], new_pair[1],
-                    is_department_code ? Text.StringTable.GetString85() : Text.StringTable.GetString6());
+                    is_key_property ? Text.StringTable.GetString85() : Text.StringTable.GetString6());
                 if (map.ContainsKey(new_pair[0]))
                 {
                     throw new Exception(Text.StringTable.GetString86() + new_pair[0]);
                 }
                 map.Add(new_pair[0], new_pair[1]);
             }
-            if (string.IsNullOrWhiteSpace(department_external_name))
+            if (string.IsNullOrWhiteSpace(key_field_in_net2))
             {
                 throw new Exception(Text.StringTable.GetString87());
             }
@@ -127,7 +127,7 @@ namespace AfasSyncClient
             m_sync_job = new AfasSyncJob(
                 m_net2XS,
                 m_settings.GetNet2MarkerField(),
-                department_external_name,
+                key_field_in_net2,
                 (CardType)m_settings.GetCardType());
             
             m_afas_client = new AfasUserClient(
@@ -163,7 +163,7 @@ namespace AfasSyncClient
             {
                 if (m_scheduler != null)
                 {
-                    m_scheduler.A(); // Shut down the scheduler
+                    m_scheduler.Shutdown(); // Shut down the scheduler
                 }
                 while (m_syncing)
                 {
@@ -182,7 +182,7 @@ namespace AfasSyncClient
         {
             if (!m_stopping)
             {
-                m_scheduler.a(
+                m_scheduler.Schedule(
                     m_interval_ms,
                     run_sync,
                     null);
@@ -215,20 +215,18 @@ namespace AfasSyncClient
                     return;
                 }
                 int check_last_department_id = reconcile_department();
-                // Net2's allow-duplicate-PINs setting, which the mapper takes as allowDuplicatePins.
-                // Invalidation is decided in reconcile_users, from check_last_department_id alone.
-                bool allow_invalidation = m_sync_job.IsServiceAvailable();
+                // Net2's allow-duplicate-PINs setting.
+                bool allow_duplicate_pins = m_sync_job.AllowsDuplicatePins();
                 if (m_stopping)
                 {
                     return;
                 }
-                // The first map (Net2 department names to ids, the mapper's department map) leaves
-                // out the invalidation department, so no AFAS value assigns a user to it. The
-                // second map holds the access levels.
-                Dictionary<string, int> net2_card_type_codes_to_ids = m_sync_job.LoadTokenIdsExcept(
+                // The department map leaves out the invalidation department, so no AFAS value
+                // assigns a user to it.
+                Dictionary<string, int> net2_department_names_to_ids = m_sync_job.LoadDepartmentIdsExcept(
                     check_last_department_id);
-                Dictionary<string, int> net2_card_type_ids_to_codes = m_sync_job.LoadTokenIds();
-                int invalidated_users_department_id = m_net2XS.ag();
+                Dictionary<string, int> net2_access_level_names_to_ids = m_sync_job.LoadAccessLevelIds();
+                int max_pin_length = m_net2XS.ag();
 
                 if (m_stopping)
                 {
@@ -249,10 +247,10 @@ namespace AfasSyncClient
                     throw new Exception(Text.StringTable.GetString95());
                 }
                 var afas_users = m_mapper.MapUsers(parse_result,
-                    net2_card_type_ids_to_codes,
-                    net2_card_type_codes_to_ids,
-                    invalidated_users_department_id,
-                    allow_invalidation,
+                    net2_access_level_names_to_ids,
+                    net2_department_names_to_ids,
+                    max_pin_length,
+                    allow_duplicate_pins,
                     m_settings.GetExpectMifareCards(),
                     m_settings.GetByteswapMifareCards(),
                     m_issues);
@@ -311,8 +309,8 @@ namespace AfasSyncClient
                 // logged on every pass but alerted only once.
                 if (m_issues.NewCount > 0)
                 {
-                    global::a.AlertSender.A(Text.StringTable.GetString102(),
-                        new a.AlertBuilder().A(
+                    global::a.AlertSender.Send(Text.StringTable.GetString102(),
+                        new a.AlertBuilder().AddLines(
                             m_issues.NewIssues,
                             string.Format(Text.StringTable.GetString103(),
                                 m_issues.Count)));
@@ -329,12 +327,12 @@ namespace AfasSyncClient
             {
                 if (s_log.IsDebugEnabled)
                 {
-                    foreach (var message in m_issue_tracker.B())
+                    foreach (var message in m_issue_tracker.GetFailures())
                     {
                         s_log.DebugFormat(Text.StringTable.GetString105(), message);
                     }
                 }
-                m_issue_tracker.a();
+                m_issue_tracker.EndPass();
                 // The next run is rescheduled even after an exception or an early return, so a
                 // single failed pass does not stop the cycle. run() itself declines to schedule
                 // once m_stopping is set.
@@ -355,12 +353,12 @@ namespace AfasSyncClient
         {
             string what = ex.Message;
             s_log.Error(what);
-            if (!m_issue_tracker.A(what, context))
+            if (!m_issue_tracker.Record(what, context))
             {
                 s_log.Error(ex);
-                global::a.AlertSender.A(
+                global::a.AlertSender.Send(
                     Text.StringTable.GetString107(),
-                    new a.AlertBuilder().a(what));
+                    new a.AlertBuilder().AddLine(what));
             }
         }
 
@@ -472,7 +470,7 @@ namespace AfasSyncClient
                                 // This clears access level, PIN and tokens and sets the
                                 // invalidation department, so Compare reports these as changes to
                                 // write.
-                                reconcile_users_no_invalidation(afas_user, check_last_department_id);
+                                invalidate_user(afas_user, check_last_department_id);
                                 var comparison_result = MyNet2UserInfo.Compare(afas_user, net2_user);
                                 if (comparison_result != MyNet2UserInfo.CompareResultType.EQUAL)
                                 {
@@ -520,7 +518,7 @@ namespace AfasSyncClient
                         {
                             if (allow_invalidation)
                             {
-                                reconcile_users_no_invalidation(afas_user, check_last_department_id);
+                                invalidate_user(afas_user, check_last_department_id);
                             }
                             else
                             {
@@ -565,7 +563,7 @@ namespace AfasSyncClient
         /// Leaves the user in Net2 without access: no access level, no PIN and no tokens. The
         /// department is changed only when an invalidation department id is known (&gt;= 0).
         /// </summary>
-        private void reconcile_users_no_invalidation(MyNet2UserInfo afas_user,
+        private void invalidate_user(MyNet2UserInfo afas_user,
             int check_last_department_id)
         {
             afas_user.AccessLevelId = 0;
@@ -612,7 +610,7 @@ namespace AfasSyncClient
                 afas_user.Fax = net2_user.Fax;
             }
 
-            var custom_field_names = B.SettingsCatalog.y();
+            var custom_field_names = B.SettingsCatalog.GetCustomFieldNames();
             var afas_custom_fields = afas_user.GetCustomFieldValues();
             var net2_custom_fields = net2_user.GetCustomFieldValues();
             // The loop starts at 1, and value i maps to slot i-1. This means name index 0 has no

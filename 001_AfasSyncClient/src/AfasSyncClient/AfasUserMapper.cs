@@ -48,7 +48,7 @@ namespace AfasSyncClient
         /// uniqueness is checked across the whole import.
         /// </summary>
         public Dictionary<String, MyNet2UserInfo> MapUsers(ParseResult parseResult, Dictionary<String, int> accessLevelTitleToIdMap, Dictionary<String, int> departmentTitleToIdMap, int maxPinLength,
-                                                      bool allowDuplicatePins, bool hidVersionLongForm, bool allowConsecutiveToken, SyncIssues syncIssues)
+                                                      bool allowDuplicatePins, bool expectMifareCards, bool byteswapMifareCards, SyncIssues syncIssues)
         {
             Dictionary<String, MyNet2UserInfo> userMap = new Dictionary<String, MyNet2UserInfo>();
 
@@ -237,10 +237,10 @@ namespace AfasSyncClient
                             case 4:
                                 if (myKey == StringTable.GetString114())
                                 {
-                                    Nullable<int> hid = ProcessHID(value, syncIssues, userKeyValue, hidVersionLongForm, allowConsecutiveToken);
+                                    Nullable<int> cardNumber = ProcessCardNumber(value, syncIssues, userKeyValue, expectMifareCards, byteswapMifareCards);
 
-                                    if (hid.HasValue)
-                                        myUser.AddToken(new TokenInfo { Token = hid.ToString(), TokenType = m_tokenType });
+                                    if (cardNumber.HasValue)
+                                        myUser.AddToken(new TokenInfo { Token = cardNumber.ToString(), TokenType = m_tokenType });
 
                                     continue;
                                 }
@@ -425,26 +425,26 @@ namespace AfasSyncClient
         }
 
         /// <summary>
-        /// In short form, the value must be an integer from 0 to 99999999. In long form,
-        /// NumberParser converts the value; any exception becomes an issue. A rejected value
+        /// A plain card number must be an integer from 0 to 99999999. A MIFARE card number is hex,
+        /// which NumberParser converts; any exception becomes an issue. A rejected value
         /// returns null, so no token is added.
         /// </summary>
-        private Nullable<int> ProcessHID(Object value, SyncIssues syncIssues, String userKeyValue, bool hidVersionLongForm, bool allowConsecutiveToken)
+        private Nullable<int> ProcessCardNumber(Object value, SyncIssues syncIssues, String userKeyValue, bool expectMifareCards, bool byteswapMifareCards)
         {
-            Nullable<int> hid = null;
+            Nullable<int> cardNumber = null;
 
             if (value != null)
             {
                 String strTokenId = value.ToString().Trim();
 
-                if (hidVersionLongForm)
+                if (expectMifareCards)
                 {
                     try
                     {
-                        if (allowConsecutiveToken)
-                            hid = NumberParser.GetLongFormHIDFromHID40(strTokenId);
+                        if (byteswapMifareCards)
+                            cardNumber = NumberParser.HexToInt32Endian(strTokenId);
                         else
-                            hid = NumberParser.GetLongFormHIDFromHID26(strTokenId);
+                            cardNumber = NumberParser.HexToInt32(strTokenId);
                     }
                     catch (Exception)
                     {
@@ -453,11 +453,11 @@ namespace AfasSyncClient
                 }
                 else
                 {
-                    int hidTest;
+                    int number;
 
-                    if (int.TryParse(strTokenId, out hidTest) && hidTest >= 0 && hidTest <= 99999999)
+                    if (int.TryParse(strTokenId, out number) && number >= 0 && number <= 99999999)
                     {
-                        hid = hidTest;
+                        cardNumber = number;
                     }
                     else
                     {
@@ -466,7 +466,7 @@ namespace AfasSyncClient
                 }
             }
 
-            return hid;
+            return cardNumber;
         }
 
         /// <summary>

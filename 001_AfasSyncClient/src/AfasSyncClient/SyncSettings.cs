@@ -97,7 +97,7 @@ namespace AfasSyncClient
             {
                 // The stored token is encrypted. The setter encrypts on write and this getter
                 // decrypts on read, so the raw setting must never be written directly.
-                return global::A.SecretProtector.a(GetSetting(Text.StringTable.GetString126()));
+                return global::A.SecretProtector.Unprotect(GetSetting(Text.StringTable.GetString126()));
             }
             catch
             {
@@ -107,7 +107,7 @@ namespace AfasSyncClient
 
         public void SetApplicationToken(string value)
         {
-            string encrypted = global::A.SecretProtector.A(value, true);
+            string encrypted = global::A.SecretProtector.Protect(value, true);
             SetSetting(Text.StringTable.GetString126(), encrypted);
         }
 

@@ -12,27 +12,27 @@ namespace B
         /// <summary>
         /// True when the data set exists and, if a table is required, holds at least one.
         /// </summary>
-        public static bool A(DataSet ds, bool tableRequired)
+        public static bool HasData(DataSet ds, bool tableRequired)
         {
             return ds != null && (!tableRequired || ds.Tables.Count > 0);
         }
 
-        public static string A(DataRow row, string column, string defaultValue)
+        public static string GetString(DataRow row, string column, string defaultValue)
         {
             return Read(row.Table.Columns.Contains(column) ? row[column] : null, defaultValue, Convert.ToString);
         }
 
-        public static int A(DataRow row, string column, int defaultValue)
+        public static int GetInt(DataRow row, string column, int defaultValue)
         {
             return Read(row.Table.Columns.Contains(column) ? row[column] : null, defaultValue, Convert.ToInt32);
         }
 
-        public static int A(DataRow row, int index, int defaultValue)
+        public static int GetInt(DataRow row, int index, int defaultValue)
         {
             return Read(Value(row, index), defaultValue, Convert.ToInt32);
         }
 
-        public static string A(DataRow row, int index, string defaultValue)
+        public static string GetString(DataRow row, int index, string defaultValue)
         {
             return Read(Value(row, index), defaultValue, Convert.ToString);
         }
@@ -40,12 +40,12 @@ namespace B
         /// <summary>
         /// Text at the index, or an empty string.
         /// </summary>
-        public static string a(DataRow row, int index)
+        public static string GetString(DataRow row, int index)
         {
-            return A(row, index, "");
+            return GetString(row, index, "");
         }
 
-        public static bool a(DataRow row, int index, bool defaultValue)
+        public static bool GetBool(DataRow row, int index, bool defaultValue)
         {
             return Read(Value(row, index), defaultValue, Convert.ToBoolean);
         }
@@ -54,7 +54,7 @@ namespace B
         /// Date at the index; a missing date gives null when nullWhenMissing is set, else the
         /// default.
         /// </summary>
-        public static DateTime? A(DataRow row, int index, DateTime defaultValue, bool nullWhenMissing)
+        public static DateTime? GetDate(DataRow row, int index, DateTime defaultValue, bool nullWhenMissing)
         {
             object value = Value(row, index);
             if (value == null && nullWhenMissing)

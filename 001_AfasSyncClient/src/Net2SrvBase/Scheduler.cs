@@ -3,7 +3,7 @@ using System.Threading;
 namespace Net2SrvBase
 {
     /// <summary>
-    /// Runs a callback once after a delay, on a thread pool thread. After A() nothing more runs.
+    /// Runs a callback once after a delay, on a thread pool thread. After Shutdown() nothing more runs.
     /// </summary>
     public class Scheduler
     {
@@ -14,7 +14,7 @@ namespace Net2SrvBase
         /// <summary>
         /// Schedules one run of the callback after the given milliseconds.
         /// </summary>
-        public void a(int delayMs, TimerCallback callback, object state)
+        public void Schedule(int delayMs, TimerCallback callback, object state)
         {
             lock (m_lock)
             {
@@ -29,7 +29,7 @@ namespace Net2SrvBase
         /// <summary>
         /// Shuts the scheduler down: a run not yet started is cancelled; a running one goes on.
         /// </summary>
-        public void A()
+        public void Shutdown()
         {
             lock (m_lock)
             {

@@ -13,7 +13,7 @@ namespace a
         /// <summary>
         /// Adds one line.
         /// </summary>
-        public AlertBuilder a(string line)
+        public AlertBuilder AddLine(string line)
         {
             m_text.AppendLine(line);
             return this;
@@ -22,11 +22,11 @@ namespace a
         /// <summary>
         /// Adds a header line followed by one line for each entry.
         /// </summary>
-        public AlertBuilder A(IEnumerable<string> lines, string header)
+        public AlertBuilder AddLines(IEnumerable<string> lines, string header)
         {
-            a(header);
+            AddLine(header);
             foreach (string line in lines)
-                a(line);
+                AddLine(line);
             return this;
         }
 

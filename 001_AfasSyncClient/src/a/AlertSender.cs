@@ -9,7 +9,7 @@ namespace a
     {
         private static readonly ILog s_log = LogManager.GetLogger("Alert");
 
-        public static void A(string subject, AlertBuilder body)
+        public static void Send(string subject, AlertBuilder body)
         {
             s_log.WarnFormat("ALERT {0}: {1}", subject, body);
         }

@@ -44,7 +44,7 @@ namespace B
         public List<global::A.FieldMappingEntry> A(bool a, bool b)
         {
             var fields = new List<string> { "FirstName", "MiddleName", "Surname", "Telephone", "Fax" };
-            string[] custom = AfasSyncClient.B.SettingsCatalog.y();
+            string[] custom = AfasSyncClient.B.SettingsCatalog.GetCustomFieldNames();
             for (int i = 1; i < custom.Length; i++)
             {
                 fields.Add(custom[i]);

@@ -14,7 +14,7 @@ namespace AfasSyncClient.B
         /// <summary>
         /// Display names of the Net2 card types.
         /// </summary>
-        public static Dictionary<CardType, string> h()
+        public static Dictionary<CardType, string> GetCardTypeNames()
         {
             return new Dictionary<CardType, string> {
                 { CardType.Net2, "Net2 proximity" },
@@ -28,7 +28,7 @@ namespace AfasSyncClient.B
         /// The Net2 custom field names; index 0 is empty so that Field1_100 is at index 1, as in
         /// Net2UserInfo.GetCustomFieldValuesNoZero.
         /// </summary>
-        public static string[] y()
+        public static string[] GetCustomFieldNames()
         {
             return new[] { "" }.Concat(Net2UserInfo.CustomFieldNames).ToArray();
         }
@@ -36,7 +36,7 @@ namespace AfasSyncClient.B
         /// <summary>
         /// Activation date used when Net2 returns none.
         /// </summary>
-        public static DateTime g()
+        public static DateTime GetDefaultActivationDate()
         {
             return GetMinValidDate();
         }
@@ -44,7 +44,7 @@ namespace AfasSyncClient.B
         /// <summary>
         /// Expiry date used when Net2 returns none.
         /// </summary>
-        public static DateTime G()
+        public static DateTime GetDefaultExpiryDate()
         {
             return GetMaxValidDate();
         }

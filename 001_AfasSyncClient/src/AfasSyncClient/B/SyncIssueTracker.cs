@@ -14,7 +14,7 @@ namespace AfasSyncClient.B
         /// <summary>
         /// Records a failure of this pass; true when the previous pass reported it already.
         /// </summary>
-        public bool A(string message, string context)
+        public bool Record(string message, string context)
         {
             string entry = context + ": " + message;
             m_current.Add(entry);
@@ -24,7 +24,7 @@ namespace AfasSyncClient.B
         /// <summary>
         /// The failures recorded in this pass.
         /// </summary>
-        public IEnumerable<string> B()
+        public IEnumerable<string> GetFailures()
         {
             return new List<string>(m_current);
         }
@@ -32,7 +32,7 @@ namespace AfasSyncClient.B
         /// <summary>
         /// Ends a pass: its failures become the ones the next pass compares with.
         /// </summary>
-        public void a()
+        public void EndPass()
         {
             m_previous = m_current;
             m_current = new HashSet<string>();

@@ -31,10 +31,10 @@ namespace AfasSync.Settings {
                 foreach (DataRow r in res.Tables[0].Rows) {
                     // Column 0 is read with -1 as the fallback, so rows with a missing or
                     // unreadable id are dropped by the check below.
-                    int id = global::B.DataRowReader.A(r, 0, -1);
+                    int id = global::B.DataRowReader.GetInt(r, 0, -1);
                     // A missing name falls back to a fixed string instead of null, keeping the
                     // entry usable in sorting.
-                    string name = global::B.DataRowReader.A(r, 1, StringTable.GetString018());
+                    string name = global::B.DataRowReader.GetString(r, 1, StringTable.GetString018());
                     if ((id >= 0)) {
                         global::A.AccessLevelEntry entry = new global::A.AccessLevelEntry();
                         entry.A(id);

@@ -479,11 +479,11 @@ namespace Net2AFASSyncServerMgr.Controller
                             int mifareCard;
                             if (m_byteswapMifareCards)
                             {
-                                mifareCard = NumberParser.GetLongFormHIDFromHID40(cardStr);
+                                mifareCard = NumberParser.HexToInt32Endian(cardStr);
                             }
                             else
                             {
-                                mifareCard = NumberParser.GetLongFormHIDFromHID26(cardStr);
+                                mifareCard = NumberParser.HexToInt32(cardStr);
                             }
                             if (!allCards.Contains(mifareCard))
                             {

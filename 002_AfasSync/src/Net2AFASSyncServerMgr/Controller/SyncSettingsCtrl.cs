@@ -83,7 +83,7 @@ namespace Net2AFASSyncServerMgr.Controller
         {
             // Init fills the panel from the stored settings; WriteSettings copies nothing back
             // until this has run.
-            m_panel.LoadCardTypes(AfasSyncClient.B.SettingsCatalog.h(), m_settings.GetCardType());
+            m_panel.LoadCardTypes(AfasSyncClient.B.SettingsCatalog.GetCardTypeNames(), m_settings.GetCardType());
             m_panel.SelectNet2MarkerField(m_settings.GetNet2MarkerField());
             m_panel.SetSyncInterval(m_settings.GetSyncIntervalSec());
             m_panel.SelectAfasKey(m_settings.GetAfasKeyProperty());
