@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using A;
 using AfasSync.Settings;
 using AfasSync.Tests.Service;
 using AfasSyncClient;
@@ -249,12 +248,12 @@ namespace AfasSync.Tests.Manager
                     edit(() => panel.SetAccessLevelOnce(!panel.GetAccessLevelOnce()));
                     edit(() => panel.SetAlarmUserOnce(!panel.GetAlarmUserOnce()));
                     edit(() => panel.SetAntiPassbackUserOnce(!panel.GetAntiPassbackUserOnce()));
-                    edit(() => panel.LoadCardTypes(AfasSyncClient.B.SettingsCatalog.GetCardTypeNames(), 2));
+                    edit(() => panel.LoadCardTypes(AfasSyncClient.SettingsCatalog.GetCardTypeNames(), 2));
                     panel.SetSyncInterval(30);
                     Assert.True(ctrl.IsChanged());
                     panel.SelectNet2MarkerField("Field5_50");
                     panel.SelectAfasKey("Voornaam");
-                    panel.LoadCardTypes(AfasSyncClient.B.SettingsCatalog.GetCardTypeNames(), 2);
+                    panel.LoadCardTypes(AfasSyncClient.SettingsCatalog.GetCardTypeNames(), 2);
                     panel.SelectDepartment(2);
                     panel.SelectAccessLevel(2);
                     panel.SetInvalidatedDepartment("Gone");
@@ -398,7 +397,7 @@ namespace AfasSync.Tests.Manager
                     var lists = new AccessLevelProvider();
                     Assert.Equal(new[] { "7 Access", "1 All hours", "2 Office hours" }, lists.GetAccessLevels().Select(e => e.A() + " " + e.a()));
                     Assert.Equal(new[] { "3 Admin", "1 Staff", "2 Visitors" }, lists.GetDepartments().Select(e => e.A() + " " + e.a()));
-                    Assert.Equal(AfasSyncClient.B.SettingsCatalog.GetCustomFieldNames().Skip(1).OrderBy(n => n), lists.GetKeyProperties().Select(e => e.A()).OrderBy(n => n));
+                    Assert.Equal(AfasSyncClient.SettingsCatalog.GetCustomFieldNames().Skip(1).OrderBy(n => n), lists.GetKeyProperties().Select(e => e.A()).OrderBy(n => n));
 
                     CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
                     try

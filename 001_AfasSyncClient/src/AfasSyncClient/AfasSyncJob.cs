@@ -6,9 +6,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using log4net;
-using B;
-using AfasSyncClient.B;
-using a;
 namespace AfasSyncClient {
 	/// <summary>
 	/// Reads users and tokens from the access control side and applies creates, updates and token

@@ -40,7 +40,7 @@ namespace AfasSyncClient
 
         private SyncIssues m_issues;
 
-        private B.SyncIssueTracker m_issue_tracker;
+        private SyncIssueTracker m_issue_tracker;
 
         private AfasSyncJob m_sync_job = null;  // Database part
         private AfasUserClient m_afas_client = null;  // AFAS part
@@ -59,14 +59,14 @@ namespace AfasSyncClient
 
             if (!m_settings.IsEvaluated())
             {
-                global::a.AlertSender.Send(Text.StringTable.GetString56(), new a.AlertBuilder().AddLine(Text.StringTable.GetString57()));
+                AlertSender.Send(Text.StringTable.GetString56(), new AlertBuilder().AddLine(Text.StringTable.GetString57()));
                 throw new Exception(Text.StringTable.GetString58());
             }
-            m_issue_tracker = new B.SyncIssueTracker();
+            m_issue_tracker = new SyncIssueTracker();
 
             if (!m_net2XS.F())
             {
-                global::a.AlertSender.Send(Text.StringTable.GetString56(), new a.AlertBuilder().AddLine(Text.StringTable.GetString59()));
+                AlertSender.Send(Text.StringTable.GetString56(), new AlertBuilder().AddLine(Text.StringTable.GetString59()));
                 throw new Exception(Text.StringTable.GetString60());
             }
 
@@ -75,13 +75,13 @@ namespace AfasSyncClient
             s_log.Info(Text.StringTable.GetString61());
             s_log.InfoFormat(Text.StringTable.GetString62(), m_settings.GetEnvironmentId());
             s_log.InfoFormat(Text.StringTable.GetString63(), string.Join(Text.StringTable.GetString64(), m_settings.GetConnectorIds()));
-            s_log.InfoFormat(Text.StringTable.GetString65(), global::A.SecretProtector.Protect(m_settings.GetApplicationToken(), true));
+            s_log.InfoFormat(Text.StringTable.GetString65(), SecretProtector.Protect(m_settings.GetApplicationToken(), true));
             s_log.InfoFormat(Text.StringTable.GetString66(), m_settings.GetSyncIntervalSec());
             s_log.InfoFormat(Text.StringTable.GetString67(), m_settings.GetNet2MarkerField());
             s_log.InfoFormat(Text.StringTable.GetString68(), m_settings.GetAfasKeyProperty());
             s_log.InfoFormat(Text.StringTable.GetString69(), m_settings.GetExpectMifareCards());
             s_log.InfoFormat(Text.StringTable.GetString70(), m_settings.GetByteswapMifareCards());
-            s_log.InfoFormat(Text.StringTable.GetString71(), B.SettingsCatalog.GetCardTypeNames()[m_card_type]);
+            s_log.InfoFormat(Text.StringTable.GetString71(), SettingsCatalog.GetCardTypeNames()[m_card_type]);
             s_log.InfoFormat(Text.StringTable.GetString72(), m_settings.GetDepartmentId());
             s_log.InfoFormat(Text.StringTable.GetString73(), m_settings.GetDepartmentIdOnce());
             s_log.InfoFormat(Text.StringTable.GetString74(), m_settings.GetAccessLevelId());
@@ -309,8 +309,8 @@ namespace AfasSyncClient
                 // logged on every pass but alerted only once.
                 if (m_issues.NewCount > 0)
                 {
-                    global::a.AlertSender.Send(Text.StringTable.GetString102(),
-                        new a.AlertBuilder().AddLines(
+                    AlertSender.Send(Text.StringTable.GetString102(),
+                        new AlertBuilder().AddLines(
                             m_issues.NewIssues,
                             string.Format(Text.StringTable.GetString103(),
                                 m_issues.Count)));
@@ -356,9 +356,9 @@ namespace AfasSyncClient
             if (!m_issue_tracker.Record(what, context))
             {
                 s_log.Error(ex);
-                global::a.AlertSender.Send(
+                AlertSender.Send(
                     Text.StringTable.GetString107(),
-                    new a.AlertBuilder().AddLine(what));
+                    new AlertBuilder().AddLine(what));
             }
         }
 
@@ -610,7 +610,7 @@ namespace AfasSyncClient
                 afas_user.Fax = net2_user.Fax;
             }
 
-            var custom_field_names = B.SettingsCatalog.GetCustomFieldNames();
+            var custom_field_names = SettingsCatalog.GetCustomFieldNames();
             var afas_custom_fields = afas_user.GetCustomFieldValues();
             var net2_custom_fields = net2_user.GetCustomFieldValues();
             // The loop starts at 1, and value i maps to slot i-1. This means name index 0 has no

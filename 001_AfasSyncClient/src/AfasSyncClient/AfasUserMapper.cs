@@ -2,7 +2,6 @@ using Text;
 using log4net;
 using Net2AFASSyncServer.AFAS;
 using Net2AFASSyncServer.DAO;
-using AfasSyncClient.B;
 using Net2Base.DAO;
 using System;
 using System.Collections.Generic;

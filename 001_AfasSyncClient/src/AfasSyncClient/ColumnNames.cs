@@ -1,4 +1,3 @@
-using B;
 using Net2AFASSyncServer.DAO;
 using Net2Base.DAO;
 namespace AfasSyncClient {

@@ -1,10 +1,8 @@
-using B;
 using Text;
 using Net2AFASSyncServer.DAO;
 using Net2Base.DAO;
 using Net2SrvBase;
 using System.Reflection;
-using a;
 namespace AfasSyncClient {
 	/// <summary>
 	/// Service entry point; registers the service identity and the sync logic before handing

@@ -5,7 +5,7 @@ using Net2Base.DAO;
 
 namespace AfasSyncClient
 {
-    public class SyncSettings : B.SettingsBase
+    public class SyncSettings : SettingsBase
     {
         public const string DisplayName = "Net2 AFAS Sync Server";
         public const string ServerKey = "Net2AFASSyncServer";
@@ -97,7 +97,7 @@ namespace AfasSyncClient
             {
                 // The stored token is encrypted. The setter encrypts on write and this getter
                 // decrypts on read, so the raw setting must never be written directly.
-                return global::A.SecretProtector.Unprotect(GetSetting(Text.StringTable.GetString126()));
+                return SecretProtector.Unprotect(GetSetting(Text.StringTable.GetString126()));
             }
             catch
             {
@@ -107,7 +107,7 @@ namespace AfasSyncClient
 
         public void SetApplicationToken(string value)
         {
-            string encrypted = global::A.SecretProtector.Protect(value, true);
+            string encrypted = SecretProtector.Protect(value, true);
             SetSetting(Text.StringTable.GetString126(), encrypted);
         }
 
@@ -440,7 +440,7 @@ namespace AfasSyncClient
                         GetSetting(net2_field_name) });
                 }
             }
-            catch (B.MissingSettingException)
+            catch (MissingSettingException)
             {
                 // Ignore this exception
             }
@@ -467,7 +467,7 @@ namespace AfasSyncClient
                 RemoveSetting(extra_afas_property_name);
                 RemoveSetting(extra_net2_field_name);
             }
-            catch (B.MissingSettingException)
+            catch (MissingSettingException)
             {
                 // Catch exception in case the settings do not exist.
             }

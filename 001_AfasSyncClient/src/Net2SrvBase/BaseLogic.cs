@@ -1,4 +1,4 @@
-using AfasSyncClient.B;
+using AfasSyncClient;
 using Net2Base.DAO;
 
 namespace Net2SrvBase

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Threading;
-using AfasSyncClient.B;
+using AfasSyncClient;
 using log4net;
 using log4net.Config;
 

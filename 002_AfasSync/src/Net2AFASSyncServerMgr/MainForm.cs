@@ -64,8 +64,8 @@ namespace Net2AFASSyncServerMgr
             }
 
             var lists = new AccessLevelProvider();
-            List<A.AccessLevelEntry> accessLevels = lists.GetAccessLevels();
-            List<A.AccessLevelEntry> departments = lists.GetDepartments();
+            List<AccessLevelEntry> accessLevels = lists.GetAccessLevels();
+            List<AccessLevelEntry> departments = lists.GetDepartments();
             m_sync.AccessLevels = accessLevels;
             m_sync.Departments = departments;
             m_sync.UserFields = lists.GetKeyProperties();

@@ -6,12 +6,12 @@ namespace AfasSync.Settings {
     using System.Data;
     
     
-    public class AccessLevelProvider : global::B.SettingsDefaults {
+    public class AccessLevelProvider : SettingsDefaults {
         
-        public List<global::A.AccessLevelEntry> GetAccessLevels() {
-            List<global::A.AccessLevelEntry> result = new List<global::A.AccessLevelEntry>();
+        public List<AccessLevelEntry> GetAccessLevels() {
+            List<AccessLevelEntry> result = new List<AccessLevelEntry>();
             foreach (KeyValuePair<int, string> d in u().AccessLevelsDictionary()) {
-                global::A.AccessLevelEntry entry = new global::A.AccessLevelEntry();
+                AccessLevelEntry entry = new AccessLevelEntry();
                 entry.A(d.Key);
                 entry.A(d.Value);
                 result.Add(entry);
@@ -22,8 +22,8 @@ namespace AfasSync.Settings {
             return result;
         }
         
-        public List<global::A.AccessLevelEntry> GetDepartments() {
-            List<global::A.AccessLevelEntry> result = new List<global::A.AccessLevelEntry>();
+        public List<AccessLevelEntry> GetDepartments() {
+            List<AccessLevelEntry> result = new List<AccessLevelEntry>();
             // A null result or a result with no tables yields an empty list rather than an error.
             DataSet res = X();
             if (((res != null) 
@@ -31,12 +31,12 @@ namespace AfasSync.Settings {
                 foreach (DataRow r in res.Tables[0].Rows) {
                     // Column 0 is read with -1 as the fallback, so rows with a missing or
                     // unreadable id are dropped by the check below.
-                    int id = global::B.DataRowReader.GetInt(r, 0, -1);
+                    int id = DataRowReader.GetInt(r, 0, -1);
                     // A missing name falls back to a fixed string instead of null, keeping the
                     // entry usable in sorting.
-                    string name = global::B.DataRowReader.GetString(r, 1, StringTable.GetString018());
+                    string name = DataRowReader.GetString(r, 1, StringTable.GetString018());
                     if ((id >= 0)) {
-                        global::A.AccessLevelEntry entry = new global::A.AccessLevelEntry();
+                        AccessLevelEntry entry = new AccessLevelEntry();
                         entry.A(id);
                         entry.A(name);
                         result.Add(entry);
@@ -47,11 +47,11 @@ namespace AfasSync.Settings {
             return result;
         }
         
-        public List<global::A.FieldMappingEntry> GetKeyProperties() {
-            List<global::A.FieldMappingEntry> result = new List<global::A.FieldMappingEntry>();
+        public List<FieldMappingEntry> GetKeyProperties() {
+            List<FieldMappingEntry> result = new List<FieldMappingEntry>();
             // Only mappings whose A() value starts with a fixed prefix are offered as key
             // properties.
-            foreach (global::A.FieldMappingEntry c in A(false, false)) {
+            foreach (FieldMappingEntry c in A(false, false)) {
                 if (c.A().StartsWith(StringTable.GetString218())) {
                     result.Add(c);
                 }
@@ -60,10 +60,10 @@ namespace AfasSync.Settings {
             return result;
         }
         
-        public List<global::A.FieldMappingEntry> GetFieldMappings() {
+        public List<FieldMappingEntry> GetFieldMappings() {
             // Fixed mappings are appended after the list from A(false, false); both branches add
             // the same ten keys and differ only in the values chosen by p().
-            List<global::A.FieldMappingEntry> result = A(false, false);
+            List<FieldMappingEntry> result = A(false, false);
             string r = p();
             if (StringTable.GetString219().Equals(r)) {
                 result.Add(NewMapping(StringTable.GetString220(), StringTable.GetString221()));
@@ -98,8 +98,8 @@ namespace AfasSync.Settings {
         /// Key goes through A(string) and value through a(string); swapping them would invert the
         /// mapping.
         /// </summary>
-        private static global::A.FieldMappingEntry NewMapping(string key, string value) {
-            global::A.FieldMappingEntry mapping = new global::A.FieldMappingEntry();
+        private static FieldMappingEntry NewMapping(string key, string value) {
+            FieldMappingEntry mapping = new FieldMappingEntry();
             mapping.A(key);
             mapping.a(value);
             return mapping;

@@ -1,4 +1,3 @@
-using A;
 using App.Strings;
 using Net2Base.DAO;
 using System;

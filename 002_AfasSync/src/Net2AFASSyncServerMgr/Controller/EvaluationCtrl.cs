@@ -10,7 +10,6 @@ using Net2MgrBase.Controller;
 using Net2AFASSyncServer.AFAS;
 
 using Net2Base.DAO;
-using A;
 using AfasSync.Settings;
 using AfasSyncClient;
 

@@ -7,8 +7,6 @@ using log4net;
 using Net2AFASSyncServerMgr.Resources;
 using Net2MgrBase.Controller;
 using Net2AFASSyncServer.AFAS;
-using A;
-using B;
 using AfasSync.Settings;
 using AfasSyncClient;
 
@@ -83,7 +81,7 @@ namespace Net2AFASSyncServerMgr.Controller
         {
             // Init fills the panel from the stored settings; WriteSettings copies nothing back
             // until this has run.
-            m_panel.LoadCardTypes(AfasSyncClient.B.SettingsCatalog.GetCardTypeNames(), m_settings.GetCardType());
+            m_panel.LoadCardTypes(AfasSyncClient.SettingsCatalog.GetCardTypeNames(), m_settings.GetCardType());
             m_panel.SelectNet2MarkerField(m_settings.GetNet2MarkerField());
             m_panel.SetSyncInterval(m_settings.GetSyncIntervalSec());
             m_panel.SelectAfasKey(m_settings.GetAfasKeyProperty());

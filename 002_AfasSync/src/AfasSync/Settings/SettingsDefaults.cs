@@ -3,7 +3,7 @@ using System.Data;
 using System.Globalization;
 using Net2Base.DAO;
 
-namespace B
+namespace AfasSync.Settings
 {
     /// <summary>
     /// What the settings pages offer to choose from: access levels and departments from the Net2
@@ -41,18 +41,18 @@ namespace B
         /// The Net2 user text fields: the names, the phone numbers and the fourteen custom fields,
         /// each shown by its name. The list is the same for any flags.
         /// </summary>
-        public List<global::A.FieldMappingEntry> A(bool a, bool b)
+        public List<FieldMappingEntry> A(bool a, bool b)
         {
             var fields = new List<string> { "FirstName", "MiddleName", "Surname", "Telephone", "Fax" };
-            string[] custom = AfasSyncClient.B.SettingsCatalog.GetCustomFieldNames();
+            string[] custom = AfasSyncClient.SettingsCatalog.GetCustomFieldNames();
             for (int i = 1; i < custom.Length; i++)
             {
                 fields.Add(custom[i]);
             }
-            var result = new List<global::A.FieldMappingEntry>();
+            var result = new List<FieldMappingEntry>();
             foreach (string name in fields)
             {
-                var entry = new global::A.FieldMappingEntry();
+                var entry = new FieldMappingEntry();
                 entry.A(name);
                 entry.a(name);
                 result.Add(entry);

@@ -1,6 +1,6 @@
 using log4net;
 
-namespace a
+namespace AfasSyncClient
 {
     /// <summary>
     /// Sends alerts. Alerts go to the log, at warning level, under the logger "Alert".

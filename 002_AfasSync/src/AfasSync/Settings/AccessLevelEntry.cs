@@ -1,4 +1,4 @@
-namespace A
+namespace AfasSync.Settings
 {
     /// <summary>
     /// A Net2 access level or department: its id and its name, listed by name.

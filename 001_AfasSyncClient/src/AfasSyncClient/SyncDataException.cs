@@ -1,6 +1,6 @@
 using System;
 
-namespace AfasSyncClient.B
+namespace AfasSyncClient
 {
     /// <summary>
     /// Thrown when Net2 returns no data where the sync needs it.

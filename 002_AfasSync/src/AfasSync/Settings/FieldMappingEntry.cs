@@ -1,4 +1,4 @@
-namespace A
+namespace AfasSync.Settings
 {
     /// <summary>
     /// A Net2 user field: its name, as the settings store it, and the text shown for it.

@@ -1,6 +1,6 @@
 using System;
 
-namespace AfasSyncClient.B
+namespace AfasSyncClient
 {
     /// <summary>
     /// Thrown when a setting is not stored.

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 
-namespace B
+namespace Net2Base.DAO
 {
     /// <summary>
     /// Reads typed values from data rows, by column name or index, giving a default for a missing,

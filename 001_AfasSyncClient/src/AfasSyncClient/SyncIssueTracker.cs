@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace AfasSyncClient.B
+namespace AfasSyncClient
 {
     /// <summary>
     /// Remembers the failures reported in the last pass, so that a failure repeating pass after

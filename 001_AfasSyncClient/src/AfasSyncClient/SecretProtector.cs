@@ -2,7 +2,7 @@ using System;
 using System.Security.Cryptography;
 using System.Text;
 
-namespace A
+namespace AfasSyncClient
 {
     /// <summary>
     /// Protects secrets stored in the settings with the system's data protection, so that the

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 
-namespace AfasSyncClient.B
+namespace AfasSyncClient
 {
     /// <summary>
     /// Settings store shared by the service and the settings manager: a plain file of "key=value"

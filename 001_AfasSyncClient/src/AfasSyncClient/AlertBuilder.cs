@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Text;
 
-namespace a
+namespace AfasSyncClient
 {
     /// <summary>
     /// Builds the text of an alert, line by line.

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Net2Base.DAO;
 
-namespace AfasSyncClient.B
+namespace AfasSyncClient
 {
     /// <summary>
     /// Fixed lists and limits the settings refer to: card type names, Net2 custom field names and
