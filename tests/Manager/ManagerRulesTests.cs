@@ -54,8 +54,8 @@ namespace AfasSync.Tests.Manager
         private static AccessLevelEntry Entry(int id, string name)
         {
             var entry = new AccessLevelEntry();
-            entry.A(id);
-            entry.A(name);
+            entry.SetId(id);
+            entry.SetName(name);
             return entry;
         }
 
@@ -395,9 +395,9 @@ namespace AfasSync.Tests.Manager
                 {
                     h.Exec("INSERT INTO AccessLevels VALUES (7, 'Access'); INSERT INTO Departments (Name) VALUES ('Admin');");
                     var lists = new AccessLevelProvider();
-                    Assert.Equal(new[] { "7 Access", "1 All hours", "2 Office hours" }, lists.GetAccessLevels().Select(e => e.A() + " " + e.a()));
-                    Assert.Equal(new[] { "3 Admin", "1 Staff", "2 Visitors" }, lists.GetDepartments().Select(e => e.A() + " " + e.a()));
-                    Assert.Equal(AfasSyncClient.SettingsCatalog.GetCustomFieldNames().Skip(1).OrderBy(n => n), lists.GetKeyProperties().Select(e => e.A()).OrderBy(n => n));
+                    Assert.Equal(new[] { "7 Access", "1 All hours", "2 Office hours" }, lists.GetAccessLevels().Select(e => e.GetId() + " " + e.GetName()));
+                    Assert.Equal(new[] { "3 Admin", "1 Staff", "2 Visitors" }, lists.GetDepartments().Select(e => e.GetId() + " " + e.GetName()));
+                    Assert.Equal(AfasSyncClient.SettingsCatalog.GetCustomFieldNames().Skip(1).OrderBy(n => n), lists.GetKeyProperties().Select(e => e.GetName()).OrderBy(n => n));
 
                     CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
                     try
@@ -406,9 +406,9 @@ namespace AfasSync.Tests.Manager
                         List<FieldMappingEntry> dutch = lists.GetFieldMappings();
                         Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-GB");
                         List<FieldMappingEntry> english = lists.GetFieldMappings();
-                        Assert.Equal(dutch.Select(e => e.A()).OrderBy(n => n), english.Select(e => e.A()).OrderBy(n => n));
-                        Assert.Equal(10, english.Count(e => dutch.Single(d => d.A() == e.A()).a() != e.a()));
-                        Assert.Equal(english.Select(e => e.a()).OrderBy(n => n), english.Select(e => e.a()));
+                        Assert.Equal(dutch.Select(e => e.GetName()).OrderBy(n => n), english.Select(e => e.GetName()).OrderBy(n => n));
+                        Assert.Equal(10, english.Count(e => dutch.Single(d => d.GetName() == e.GetName()).GetText() != e.GetText()));
+                        Assert.Equal(english.Select(e => e.GetText()).OrderBy(n => n), english.Select(e => e.GetText()));
                     }
                     finally
                     {

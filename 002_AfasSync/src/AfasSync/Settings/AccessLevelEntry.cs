@@ -9,22 +9,22 @@ namespace AfasSync.Settings
 
         private string name;
 
-        public int A()
+        public int GetId()
         {
             return id;
         }
 
-        public void A(int value)
+        public void SetId(int value)
         {
             id = value;
         }
 
-        public string a()
+        public string GetName()
         {
             return name;
         }
 
-        public void A(string value)
+        public void SetName(string value)
         {
             name = value;
         }
@@ -34,7 +34,7 @@ namespace AfasSync.Settings
         /// </summary>
         public override string ToString()
         {
-            return a();
+            return GetName();
         }
     }
 }

@@ -10,22 +10,22 @@ namespace AfasSync.Settings {
         
         public List<AccessLevelEntry> GetAccessLevels() {
             List<AccessLevelEntry> result = new List<AccessLevelEntry>();
-            foreach (KeyValuePair<int, string> d in u().AccessLevelsDictionary()) {
+            foreach (KeyValuePair<int, string> d in ReadAccessLevels().AccessLevelsDictionary()) {
                 AccessLevelEntry entry = new AccessLevelEntry();
-                entry.A(d.Key);
-                entry.A(d.Value);
+                entry.SetId(d.Key);
+                entry.SetName(d.Value);
                 result.Add(entry);
             }
-            // Entries are ordered by what a() returns, so the list order does not depend on
+            // Entries are ordered by name, so the list order does not depend on
             // dictionary enumeration order.
-            result.Sort((c, d) => c.a().CompareTo(d.a()));
+            result.Sort((c, d) => c.GetName().CompareTo(d.GetName()));
             return result;
         }
         
         public List<AccessLevelEntry> GetDepartments() {
             List<AccessLevelEntry> result = new List<AccessLevelEntry>();
             // A null result or a result with no tables yields an empty list rather than an error.
-            DataSet res = X();
+            DataSet res = ReadDepartments();
             if (((res != null) 
                         && (res.Tables.Count > 0))) {
                 foreach (DataRow r in res.Tables[0].Rows) {
@@ -37,34 +37,34 @@ namespace AfasSync.Settings {
                     string name = DataRowReader.GetString(r, 1, StringTable.GetString018());
                     if ((id >= 0)) {
                         AccessLevelEntry entry = new AccessLevelEntry();
-                        entry.A(id);
-                        entry.A(name);
+                        entry.SetId(id);
+                        entry.SetName(name);
                         result.Add(entry);
                     }
                 }
             }
-            result.Sort((c, d) => c.a().CompareTo(d.a()));
+            result.Sort((c, d) => c.GetName().CompareTo(d.GetName()));
             return result;
         }
         
         public List<FieldMappingEntry> GetKeyProperties() {
             List<FieldMappingEntry> result = new List<FieldMappingEntry>();
-            // Only mappings whose A() value starts with a fixed prefix are offered as key
+            // Only mappings whose name starts with a fixed prefix are offered as key
             // properties.
-            foreach (FieldMappingEntry c in A(false, false)) {
-                if (c.A().StartsWith(StringTable.GetString218())) {
+            foreach (FieldMappingEntry c in GetUserFields(false, false)) {
+                if (c.GetName().StartsWith(StringTable.GetString218())) {
                     result.Add(c);
                 }
             }
-            result.Sort((c, d) => c.a().CompareTo(d.a()));
+            result.Sort((c, d) => c.GetText().CompareTo(d.GetText()));
             return result;
         }
         
         public List<FieldMappingEntry> GetFieldMappings() {
-            // Fixed mappings are appended after the list from A(false, false); both branches add
-            // the same ten keys and differ only in the values chosen by p().
-            List<FieldMappingEntry> result = A(false, false);
-            string r = p();
+            // Fixed mappings are appended after the list from GetUserFields(false, false); both branches add
+            // the same ten keys and differ only in the values chosen by GetLanguage().
+            List<FieldMappingEntry> result = GetUserFields(false, false);
+            string r = GetLanguage();
             if (StringTable.GetString219().Equals(r)) {
                 result.Add(NewMapping(StringTable.GetString220(), StringTable.GetString221()));
                 result.Add(NewMapping(StringTable.GetString222(), StringTable.GetString223()));
@@ -89,19 +89,19 @@ namespace AfasSync.Settings {
                 result.Add(NewMapping(StringTable.GetString236(), StringTable.GetString246()));
                 result.Add(NewMapping(StringTable.GetString238(), StringTable.GetString247()));
             }
-            // Sorted after the fixed entries are appended so they interleave with the rest by a().
-            result.Sort((c, d) => c.a().CompareTo(d.a()));
+            // Sorted after the fixed entries are appended so they interleave with the rest by their text.
+            result.Sort((c, d) => c.GetText().CompareTo(d.GetText()));
             return result;
         }
         
         /// <summary>
-        /// Key goes through A(string) and value through a(string); swapping them would invert the
+        /// Key goes through SetName and value through SetText; swapping them would invert the
         /// mapping.
         /// </summary>
         private static FieldMappingEntry NewMapping(string key, string value) {
             FieldMappingEntry mapping = new FieldMappingEntry();
-            mapping.A(key);
-            mapping.a(value);
+            mapping.SetName(key);
+            mapping.SetText(value);
             return mapping;
         }
     }

@@ -9,22 +9,22 @@ namespace AfasSync.Settings
 
         private string text;
 
-        public string A()
+        public string GetName()
         {
             return name;
         }
 
-        public void A(string value)
+        public void SetName(string value)
         {
             name = value;
         }
 
-        public string a()
+        public string GetText()
         {
             return text;
         }
 
-        public void a(string value)
+        public void SetText(string value)
         {
             text = value;
         }
@@ -34,7 +34,7 @@ namespace AfasSync.Settings
         /// </summary>
         public override string ToString()
         {
-            return a();
+            return GetText();
         }
     }
 }

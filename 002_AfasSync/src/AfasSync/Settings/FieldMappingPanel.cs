@@ -301,7 +301,7 @@ namespace AfasSync.Settings
 			foreach (FieldMappingEntry t in mNet2Fields)
 			{
 				// The match is exact and case-sensitive, and the first entry with that name wins.
-				if (t.A().Equals(name))
+				if (t.GetName().Equals(name))
 					return t;
 			}
 			return null;
@@ -329,7 +329,7 @@ namespace AfasSync.Settings
 
 					int iNet2Fld = row.Net2Combo.SelectedIndex;
 					if (iNet2Fld >= 0)
-						sFldQualifiedName = (row.Net2Combo.Items[iNet2Fld] as FieldMappingEntry).A();
+						sFldQualifiedName = (row.Net2Combo.Items[iNet2Fld] as FieldMappingEntry).GetName();
 				}
 
 				// Add mapping only if an AFAS property is selected
@@ -362,7 +362,7 @@ namespace AfasSync.Settings
 						if ( selectedIndex2 >= 0 )
 						{
 							FieldMappingEntry field = row.Net2Combo.Items[selectedIndex2] as FieldMappingEntry;
-							pairs.Add( new string[] { path, field.A() } );
+							pairs.Add( new string[] { path, field.GetName() } );
 						}
 					}
 				}
@@ -388,7 +388,7 @@ namespace AfasSync.Settings
 						selected = (FieldMappingEntry)mRows[i].Net2Combo.SelectedItem;
 
 					if (selected != null)
-						dict.Add(selected.A());
+						dict.Add(selected.GetName());
 				}
 			}
 
@@ -406,7 +406,7 @@ namespace AfasSync.Settings
 			List<FieldMappingEntry> filteredFields = new List<FieldMappingEntry>();
 			foreach (FieldMappingEntry t in mNet2Fields)
 			{
-				if (!excluded.Contains(t.A()))
+				if (!excluded.Contains(t.GetName()))
                 {
 					filteredFields.Add(t);
 				}

@@ -24,7 +24,7 @@ namespace AfasSync.Settings
         /// <summary>
         /// The Net2 access levels; empty when Net2 cannot be read.
         /// </summary>
-        public AccessLevels u()
+        public AccessLevels ReadAccessLevels()
         {
             return m_net2.u();
         }
@@ -32,7 +32,7 @@ namespace AfasSync.Settings
         /// <summary>
         /// The Net2 departments (column 0 the id, column 1 the name); null when Net2 cannot be read.
         /// </summary>
-        public DataSet X()
+        public DataSet ReadDepartments()
         {
             return m_net2.X();
         }
@@ -41,7 +41,7 @@ namespace AfasSync.Settings
         /// The Net2 user text fields: the names, the phone numbers and the fourteen custom fields,
         /// each shown by its name. The list is the same for any flags.
         /// </summary>
-        public List<FieldMappingEntry> A(bool a, bool b)
+        public List<FieldMappingEntry> GetUserFields(bool a, bool b)
         {
             var fields = new List<string> { "FirstName", "MiddleName", "Surname", "Telephone", "Fax" };
             string[] custom = AfasSyncClient.SettingsCatalog.GetCustomFieldNames();
@@ -53,8 +53,8 @@ namespace AfasSync.Settings
             foreach (string name in fields)
             {
                 var entry = new FieldMappingEntry();
-                entry.A(name);
-                entry.a(name);
+                entry.SetName(name);
+                entry.SetText(name);
                 result.Add(entry);
             }
             return result;
@@ -63,7 +63,7 @@ namespace AfasSync.Settings
         /// <summary>
         /// The two-letter code of the language the texts are shown in.
         /// </summary>
-        public string p()
+        public string GetLanguage()
         {
             return CultureInfo.CurrentUICulture.TwoLetterISOLanguageName;
         }

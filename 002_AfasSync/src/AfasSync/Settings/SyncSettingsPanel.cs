@@ -17,7 +17,7 @@ namespace AfasSync.Settings
     {
         private ToolTip toolTip;
         /// <summary>
-        /// Set by SetRunning and read back by IsRunning. The same value also picks the image on the
+        /// Set by SetAfasKeyChecked and read back by IsAfasKeyChecked. The same value also picks the image on the
         /// check-unique button.
         /// </summary>
         private bool checkUnique;
@@ -92,7 +92,7 @@ namespace AfasSync.Settings
         /// Clears the list of departments that can be assigned to AFAS users, and fills the list with new data.
         /// </summary>
         /// <param name="newDepartments">New list of departments with which to fill the content of the combobox.</param>
-        public void SetAfasKeys(List<AccessLevelEntry> newDepartments)
+        public void SetDepartments(List<AccessLevelEntry> newDepartments)
         {
             // Clear leaves no selection (index -1), so setting index 0 below always changes the
             // selection and raises SettingsChanged.
@@ -132,7 +132,7 @@ namespace AfasSync.Settings
         /// Clears the list of fields on AFAS users to be used as a marker to distinguish managed users, and fills the list with new data.
         /// </summary>
         /// <param name="newFields">New list of fields with which to fill the content of the combobox.</param>
-        public void SetAfasKeys(List<FieldMappingEntry> newFields)
+        public void SetUserFields(List<FieldMappingEntry> newFields)
         {
             net2MarkerFieldComboBox.Items.Clear();
             foreach (FieldMappingEntry field in newFields)
@@ -169,7 +169,7 @@ namespace AfasSync.Settings
             // SelectedItem is null when nothing is selected, for example when the list has never
             // been filled.
             if (selected != null)
-                return ((FieldMappingEntry)selected).A();
+                return ((FieldMappingEntry)selected).GetName();
             else
                 return StringTable.GetString145();
         }
@@ -181,7 +181,7 @@ namespace AfasSync.Settings
             // current selection stays as it was; SelectDepartment instead falls back to index 0.
             foreach (FieldMappingEntry field in net2MarkerFieldComboBox.Items)
             {
-                if (field.A().Equals(fieldName))
+                if (field.GetName().Equals(fieldName))
                     net2MarkerFieldComboBox.SelectedItem = field;
             }
         }
@@ -213,7 +213,7 @@ namespace AfasSync.Settings
         /// Sets the bool so we can check it when the marker field is changed to see whether we need to show a warning.
         /// </summary>
         /// <param name="newCheckUnique">New value, true of false.</param>
-        public void SetRunning(bool newCheckUnique)
+        public void SetAfasKeyChecked(bool newCheckUnique)
         {
             // The button image shows the state of the flag.
             if (newCheckUnique)
@@ -229,7 +229,7 @@ namespace AfasSync.Settings
         /// Read the bool that indicates whether we want to check for duplicates when the marker field is changed.
         /// </summary>
         /// <returns>The value of the bool that was set.</returns>
-        public bool IsRunning()
+        public bool IsAfasKeyChecked()
         {
             return checkUnique;
         }
@@ -255,7 +255,7 @@ namespace AfasSync.Settings
         {
             object selected = departmentComboBox.SelectedItem;
             // Returns 0 when nothing is selected.
-            return (selected == null) ? 0 : (selected as AccessLevelEntry).A();
+            return (selected == null) ? 0 : (selected as AccessLevelEntry).GetId();
         }
 
         // Select the department combobox item matching the input id.
@@ -267,7 +267,7 @@ namespace AfasSync.Settings
             {
                 // This is a hard cast, so any item that is not an AccessLevelEntry throws
                 // InvalidCastException.
-                if (((AccessLevelEntry)departmentComboBox.Items[i]).A() == departmentId)
+                if (((AccessLevelEntry)departmentComboBox.Items[i]).GetId() == departmentId)
                 {
                     departmentComboBox.SelectedIndex = i;
                     return;
@@ -292,7 +292,7 @@ namespace AfasSync.Settings
         public string GetDepartmentName()
         {
             object selected = departmentComboBox.SelectedItem;
-            return (selected == null) ? StringTable.GetString018() : (selected as AccessLevelEntry).a();
+            return (selected == null) ? StringTable.GetString018() : (selected as AccessLevelEntry).GetName();
         }
 
         // Read the bool that indicates whether we expect mifare cards may have been entered manually, making manual byteswapping necessary.
@@ -323,7 +323,7 @@ namespace AfasSync.Settings
         public int GetAccessLevelId()
         {
             object selected = accessLevelComboBox.SelectedItem;
-            return (selected == null) ? 0 : (selected as AccessLevelEntry).A();
+            return (selected == null) ? 0 : (selected as AccessLevelEntry).GetId();
         }
 
         // Select the acces level combobox item matching the input id.
@@ -332,7 +332,7 @@ namespace AfasSync.Settings
             // Same rule as SelectDepartment: first match wins, otherwise index 0 is selected.
             for (int i = 0; i < accessLevelComboBox.Items.Count; i++)
             {
-                if (((AccessLevelEntry)accessLevelComboBox.Items[i]).A() == accessLevelId)
+                if (((AccessLevelEntry)accessLevelComboBox.Items[i]).GetId() == accessLevelId)
                 {
                     accessLevelComboBox.SelectedIndex = i;
                     return;

@@ -75,14 +75,14 @@ namespace Net2AFASSyncServerMgr.Controller
             m_accessLevelLookup.Clear();
             foreach (AccessLevelEntry accesslevel in value)
             {
-                m_accessLevelLookup.Add(accesslevel.a().ToLower());
+                m_accessLevelLookup.Add(accesslevel.GetName().ToLower());
             }
         } }
         public List<AccessLevelEntry> Departments { set {
             m_departmentLookup.Clear();
             foreach (AccessLevelEntry department in value)
             {
-                m_departmentLookup.Add(department.a().ToLower());
+                m_departmentLookup.Add(department.GetName().ToLower());
             }
         } }
         public int PinLength { set {

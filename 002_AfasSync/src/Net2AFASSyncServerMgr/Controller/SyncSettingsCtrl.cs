@@ -45,15 +45,15 @@ namespace Net2AFASSyncServerMgr.Controller
             m_panel.Location = new Point(38, 68);
             m_panel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             m_panel.Visible = false;
-            m_panel.SetRunning(false);
+            m_panel.SetAfasKeyChecked(false);
             baseForm.Controls.Add(m_panel);
         }
 
         #region Public Properties
 
         public List<AccessLevelEntry> AccessLevels { set { m_panel.SetAccessLevels(value); } }
-        public List<FieldMappingEntry> UserFields { set { m_panel.SetAfasKeys(value); } }
-        public List<AccessLevelEntry> Departments { set { m_panel.SetAfasKeys(value); } }
+        public List<FieldMappingEntry> UserFields { set { m_panel.SetUserFields(value); } }
+        public List<AccessLevelEntry> Departments { set { m_panel.SetDepartments(value); } }
         /// <summary>
         /// The property list in the panel is only replaced when the new result has properties, but
         /// the key check is always reset, because its earlier result applied to the old data.
@@ -69,7 +69,7 @@ namespace Net2AFASSyncServerMgr.Controller
 
         public string Net2MarkerField { get { return m_panel.GetNet2MarkerField(); } }
         public string AFASKeyProperty { get { return m_panel.GetAfasKey(); } }
-        public bool IsAFASKeyChecked { get { return m_panel.IsRunning(); } set { m_panel.SetRunning(value); } }
+        public bool IsAFASKeyChecked { get { return m_panel.IsAfasKeyChecked(); } set { m_panel.SetAfasKeyChecked(value); } }
         public bool ExpectMifareCards { get { return m_panel.GetExpectMifare(); } }
         public bool ByteswapMifareCards { get { return m_panel.GetByteswap(); } }
 
