@@ -26,8 +26,7 @@ namespace AfasSync.Settings {
             List<AccessLevelEntry> result = new List<AccessLevelEntry>();
             // A null result or a result with no tables yields an empty list rather than an error.
             DataSet res = ReadDepartments();
-            if (((res != null) 
-                        && (res.Tables.Count > 0))) {
+            if (res != null && res.Tables.Count > 0) {
                 foreach (DataRow r in res.Tables[0].Rows) {
                     // Column 0 is read with -1 as the fallback, so rows with a missing or
                     // unreadable id are dropped by the check below.
@@ -35,7 +34,7 @@ namespace AfasSync.Settings {
                     // A missing name falls back to a fixed string instead of null, keeping the
                     // entry usable in sorting.
                     string name = DataRowReader.GetString(r, 1, StringTable.GetString018());
-                    if ((id >= 0)) {
+                    if (id >= 0) {
                         AccessLevelEntry entry = new AccessLevelEntry();
                         entry.SetId(id);
                         entry.SetName(name);
@@ -64,8 +63,8 @@ namespace AfasSync.Settings {
             // Fixed mappings are appended after the list from GetUserFields(false, false); both branches add
             // the same ten keys and differ only in the values chosen by GetLanguage().
             List<FieldMappingEntry> result = GetUserFields(false, false);
-            string r = GetLanguage();
-            if (StringTable.GetString219().Equals(r)) {
+            string language = GetLanguage();
+            if (StringTable.GetString219().Equals(language)) {
                 result.Add(NewMapping(StringTable.GetString220(), StringTable.GetString221()));
                 result.Add(NewMapping(StringTable.GetString222(), StringTable.GetString223()));
                 result.Add(NewMapping(StringTable.GetString224(), StringTable.GetString225()));

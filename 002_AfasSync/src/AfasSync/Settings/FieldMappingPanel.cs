@@ -503,12 +503,12 @@ namespace AfasSync.Settings
 			return copy;
 		}
 
-		private List<string> GetAfasPropList(MappingRow dummy)
+		private List<string> GetAfasPropList(MappingRow currentRow)
 		{
 			List<string> afasProps				= copyPropList(mAfasProps);
 			foreach (MappingRow row in mRows)
 			{
-				if (row != dummy)
+				if (row != currentRow)
 				{
 					string sAfasProp = null;
 

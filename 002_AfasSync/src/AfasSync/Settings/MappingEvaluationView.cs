@@ -33,7 +33,7 @@ namespace AfasSync.Settings
         /// <summary>
         /// The last evaluation ran to its end; the button image shows it.
         /// </summary>
-        public bool Evaluating
+        public bool Evaluated
         {
             get { return evaluated; }
             set

@@ -62,7 +62,7 @@ namespace AfasSync.Settings
         /// <summary>
         /// The last fetch succeeded for the values shown; the button image shows it.
         /// </summary>
-        public bool Fetching
+        public bool Fetched
         {
             get { return fetched; }
             set

@@ -20,9 +20,9 @@ namespace Net2AFASSyncServerMgr.Controller
             m_panel.SettingsChanged += HandleChange;
             m_panel.FetchRequested += HandleFetchData;
             m_panel.Location = new System.Drawing.Point(38, 68);
-            m_panel.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right));
+            m_panel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             m_panel.Visible = false;
-            m_panel.Fetching = false;
+            m_panel.Fetched = false;
             // The warning shows whenever the custom endpoint holds non-blank text; it is evaluated once
             // at construction only.
             m_panel.WarningVisible = !String.IsNullOrWhiteSpace(m_settings.GetCustomEndpoint());
@@ -77,7 +77,7 @@ namespace Net2AFASSyncServerMgr.Controller
         {
             // Valid only after a successful fetch that has not been invalidated by a later edit,
             // while no fetch is running and all fields are filled.
-            return !m_panel.Busy && m_panel.Fetching && AreAllFieldsPopulated;
+            return !m_panel.Busy && m_panel.Fetched && AreAllFieldsPopulated;
         }
 
         public bool IsChanged()
@@ -119,7 +119,7 @@ namespace Net2AFASSyncServerMgr.Controller
             // it and force a new fetch.
             if (sender != this)
             {
-                m_panel.Fetching = false;
+                m_panel.Fetched = false;
             }
             m_panel.FetchEnabled = AreAllFieldsPopulated;
             CheckValidation(true);
@@ -149,9 +149,9 @@ namespace Net2AFASSyncServerMgr.Controller
             AFASSettings argument = (AFASSettings)e.Argument;
             // The fetcher is disposed even when Fetch(false) throws; the exception then surfaces as
             // e.Error in the completion handler.
-            using (AfasUserClient async = new AfasUserClient(argument.EnvironmentId, argument.ConnectorIds, argument.ApplicationToken, m_settings.GetCustomEndpoint()))
+            using (AfasUserClient client = new AfasUserClient(argument.EnvironmentId, argument.ConnectorIds, argument.ApplicationToken, m_settings.GetCustomEndpoint()))
             {
-                e.Result = async.Fetch(false);
+                e.Result = client.Fetch(false);
             }
         }
 
@@ -176,14 +176,14 @@ namespace Net2AFASSyncServerMgr.Controller
                 }
                 MessageBox.Show(String.Format(Net2AFASSyncServerMgr.Resources.Lang.msgDataRetrieved, employeeCount, propertyCount),
                     Net2AFASSyncServerMgr.Resources.Lang.success, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                m_panel.Fetching = true;
+                m_panel.Fetched = true;
             }
             else
             {
                 MessageBox.Show(e.Error.Message, Net2AFASSyncServerMgr.Resources.Lang.failed, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                m_panel.Fetching = false;
+                m_panel.Fetched = false;
             }
-            // Re-evaluates fetch availability and validity now that Busy and Fetching have
+            // Re-evaluates fetch availability and validity now that Busy and Fetched have
             // changed.
             HandleChange(this, EventArgs.Empty);
         }

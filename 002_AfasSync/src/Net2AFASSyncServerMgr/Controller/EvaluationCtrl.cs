@@ -58,7 +58,7 @@ namespace Net2AFASSyncServerMgr.Controller
             m_panel.Location = new Point(38, 68);
             m_panel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             m_panel.Visible = false;
-            m_panel.Evaluating = false;
+            m_panel.Evaluated = false;
             m_bgw = new BackgroundWorker();
             m_bgw.DoWork += new DoWorkEventHandler(backgroundWork);
             m_bgw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundComplete);
@@ -109,10 +109,10 @@ namespace Net2AFASSyncServerMgr.Controller
         } }
 
         /// <summary>
-        /// The panel's Evaluating flag holds the result of the last completed run, not whether a
+        /// The panel's Evaluated flag holds the result of the last completed run, not whether a
         /// run is in progress.
         /// </summary>
-        public bool IsEvaluated { get { return m_panel.Evaluating; } set { m_panel.Evaluating = value; } }
+        public bool IsEvaluated { get { return m_panel.Evaluated; } set { m_panel.Evaluated = value; } }
 
         #endregion // #region Public Properties
 
@@ -140,7 +140,7 @@ namespace Net2AFASSyncServerMgr.Controller
         {
             // The page is valid only after a completed evaluation; the kind of issues found does
             // not affect this.
-            if (m_panel.Evaluating == false)
+            if (m_panel.Evaluated == false)
             {
                 return false;
             }
@@ -280,7 +280,7 @@ namespace Net2AFASSyncServerMgr.Controller
         }
 
         /// <summary>
-        /// Runs on the UI thread once the worker ends. Evaluating is set to true even when issues
+        /// Runs on the UI thread once the worker ends. Evaluated is set to true even when issues
         /// were found, so the page becomes valid after any run that did not throw.
         /// </summary>
         private void backgroundComplete(object sender, RunWorkerCompletedEventArgs e)
@@ -294,12 +294,12 @@ namespace Net2AFASSyncServerMgr.Controller
                 {
                     MessageBox.Show(Lang.msgNoPotentialIssuesDetected, Lang.success, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                m_panel.Evaluating = true;
+                m_panel.Evaluated = true;
             }
             else
             {
                 MessageBox.Show(e.Error.Message, Lang.failed, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                m_panel.Evaluating = false;
+                m_panel.Evaluated = false;
             }
 
             // Tells the host the new validity after every run, also after a failed one.
