@@ -30,7 +30,7 @@ namespace AfasSyncClient
 
             // The header value is "AfasToken " plus the Base64 of the token's UTF-8 bytes, not the
             // raw token.
-            string credentials = System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(token));
+            string credentials = Convert.ToBase64String(Encoding.UTF8.GetBytes(token));
             m_http = new HttpClient();
             m_http.DefaultRequestHeaders.Add("Authorization", "AfasToken " + credentials);
 

@@ -480,8 +480,8 @@ namespace AfasSync.Settings
         public int GetCardType()
         {
             CardTypeItem selected = (CardTypeItem)cardTypeComboBox.SelectedItem;
-            // Falls back to 1 when nothing is selected, for example before LoadCardTypes has run.
-            return (selected == null) ? 1 : (int)selected.GetCardType();
+            // Falls back to the default card type when nothing is selected, for example before LoadCardTypes has run.
+            return (selected == null) ? AfasSyncClient.SyncSettings.DefaultCardType : (int)selected.GetCardType();
         }
 
         // Translate all texts on the controls.
