@@ -28,9 +28,9 @@ namespace AfasSync.Settings {
         /// Name and card type are set through the setters so any later logic there also applies on
         /// construction.
         /// </summary>
-        public CardTypeItem(string n, CardType t) {
-            SetName(n);
-            SetCardType(t);
+        public CardTypeItem(string name, CardType cardType) {
+            SetName(name);
+            SetCardType(cardType);
         }
         
         /// <summary>

@@ -24,9 +24,9 @@ namespace AfasSync.Settings {
         /// <summary>
         /// Pairs a flag with its display text for option lists; both are plain stored values.
         /// </summary>
-        public ToggleOption(bool v, string p) {
-            SetEnabled(v);
-            SetText(p);
+        public ToggleOption(bool enabled, string text) {
+            SetEnabled(enabled);
+            SetText(text);
         }
     }
 }
