@@ -3,7 +3,8 @@ using System.Threading;
 namespace Net2SrvBase
 {
     /// <summary>
-    /// Runs a callback once after a delay, on a thread pool thread. After Shutdown() nothing more runs.
+    /// Runs a callback once after a delay, on a thread pool thread. After Shutdown() nothing more
+    /// runs.
     /// </summary>
     public class Scheduler
     {

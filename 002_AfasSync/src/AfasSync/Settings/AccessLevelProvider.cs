@@ -60,8 +60,8 @@ namespace AfasSync.Settings {
         }
         
         public List<FieldMappingEntry> GetFieldMappings() {
-            // Fixed mappings are appended after the list from GetUserFields(false, false); both branches add
-            // the same ten keys and differ only in the values chosen by GetLanguage().
+            // Fixed mappings are appended after the list from GetUserFields(false, false); both
+            // branches add the same ten keys and differ only in the values chosen by GetLanguage().
             List<FieldMappingEntry> result = GetUserFields(false, false);
             string language = GetLanguage();
             if (StringTable.GetString219().Equals(language)) {

@@ -17,8 +17,8 @@ namespace AfasSync.Settings
     {
         private ToolTip toolTip;
         /// <summary>
-        /// Set by SetAfasKeyChecked and read back by IsAfasKeyChecked. The same value also picks the image on the
-        /// check-unique button.
+        /// Set by SetAfasKeyChecked and read back by IsAfasKeyChecked. The same value also picks the
+        /// image on the check-unique button.
         /// </summary>
         private bool checkUnique;
 
@@ -480,7 +480,8 @@ namespace AfasSync.Settings
         public int GetCardType()
         {
             CardTypeItem selected = (CardTypeItem)cardTypeComboBox.SelectedItem;
-            // Falls back to the default card type when nothing is selected, for example before LoadCardTypes has run.
+            // Falls back to the default card type when nothing is selected, for example before
+            // LoadCardTypes has run.
             return (selected == null) ? AfasSyncClient.SyncSettings.DefaultCardType : (int)selected.GetCardType();
         }
 

@@ -103,7 +103,7 @@ namespace Net2AFASSyncServerMgr.Controller
             }
             if (!IsValid())
             {
-                // Without a successful test fetch the flag set by SetEvaluated(false) is cleared even when
+                // Without a successful test fetch the evaluated flag is cleared even when
                 // the fields were saved.
                 m_settings.SetEvaluated(false);
             }
